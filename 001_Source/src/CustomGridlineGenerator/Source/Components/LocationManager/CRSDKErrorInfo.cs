@@ -1,0 +1,37 @@
+namespace CustomGridLineEditor
+{
+    public class CRSDKErrorInfo
+    {
+        public CRSDKErrorInfo(uint _code, int _param1, int _param2, int _param3)
+        {
+            this.ErrorCode = _code;
+            this.Param1 = _param1;
+            this.Param2 = _param2;
+            this.Param3 = _param3;
+        }
+
+        public uint ErrorCode
+        {
+            get;
+            set;
+        }
+
+        public int Param1
+        {
+            get;
+            set;
+        }
+
+        public int Param2
+        {
+            get;
+            set;
+        }
+
+        public int Param3
+        {
+            get;
+            set;
+        }
+    }
+}

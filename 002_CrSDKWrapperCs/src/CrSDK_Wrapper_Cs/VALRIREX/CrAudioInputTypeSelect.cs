@@ -1,0 +1,8 @@
+namespace VALRIREX
+{
+    public enum CrAudioInputTypeSelect : byte
+    {
+        CrAudioInputTypeSelect_MIC = 1,
+        CrAudioInputTypeSelect_LINE = 2,
+    }
+}

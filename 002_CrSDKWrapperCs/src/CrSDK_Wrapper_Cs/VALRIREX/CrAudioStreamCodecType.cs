@@ -1,0 +1,7 @@
+namespace VALRIREX
+{
+    public enum CrAudioStreamCodecType : byte
+    {
+        CrAudioStreamCodecType_AACLC = 32,
+    }
+}

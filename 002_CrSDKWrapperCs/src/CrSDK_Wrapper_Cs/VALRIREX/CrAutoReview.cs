@@ -1,0 +1,7 @@
+namespace VALRIREX
+{
+    public enum CrAutoReview : byte
+    {
+        CrAutoReview_Off = 0,
+    }
+}
