@@ -63,10 +63,10 @@ namespace CustomGridLineEditor
             this.cropRectangle = cropShape;
             InitializeComponent();
             previewCanvasImage(this.canvasImage);
-            m_optCustom.Add((long)CGLType.Custom1, new CustomRadioComponent(0, this.btnCustom1, this.lblGridLine1, this.custom1FileName));
-            m_optCustom.Add((long)CGLType.Custom2, new CustomRadioComponent(1, this.btnCustom2, this.lblGridLine2, this.custom2FileName));
-            m_optCustom.Add((long)CGLType.Custom3, new CustomRadioComponent(2, this.btnCustom3, this.lblGridLine3, this.custom3FileName));
-            m_optCustom.Add((long)CGLType.Custom4, new CustomRadioComponent(3, this.btnCustom4, this.lblGridLine4, this.custom4FileName));
+            m_optCustom.Add((long)VALRIREX.CrGridLineType.Custom1, new CustomRadioComponent(0, this.btnCustom1, this.lblGridLine1, this.custom1FileName));
+            m_optCustom.Add((long)VALRIREX.CrGridLineType.Custom2, new CustomRadioComponent(1, this.btnCustom2, this.lblGridLine2, this.custom2FileName));
+            m_optCustom.Add((long)VALRIREX.CrGridLineType.Custom3, new CustomRadioComponent(2, this.btnCustom3, this.lblGridLine3, this.custom3FileName));
+            m_optCustom.Add((long)VALRIREX.CrGridLineType.Custom4, new CustomRadioComponent(3, this.btnCustom4, this.lblGridLine4, this.custom4FileName));
             ReflectComponentDisable();
 
             // ウィンドウ初期化時にタイトルバーの色を設定
@@ -119,7 +119,7 @@ namespace CustomGridLineEditor
                     String detail = "";
 
                     bool shouldClose = false;
-                    var confirmWindow = new ConfirmCheckWindow(this, detail, desc, ConfirmButtonType.NoYes, WindowGrayOut, isCheckBoxHidden: true);
+                    var confirmWindow = new ConfirmCheckWindow(this, detail, desc, ConfirmButtonType.NoYes, WindowGrayOut, showCheckBox: true);
                     confirmWindow.m_event += new ConfirmCheckEventHandler((eventArgs) =>
                     {
                         if (eventArgs.Result == ConfirmResultValue.YES)
@@ -407,7 +407,7 @@ namespace CustomGridLineEditor
                 desc += "\n\n" + CommonFunction.GetLocalizeResource("Export_Info_ChangeToFilePath");
 
                 var confirmWindow = new ConfirmCheckWindow(this, title, desc, ConfirmButtonType.NoYes, WindowGrayOut,
-                                                                                isCheckBoxHidden: false);
+                                                                                showCheckBox: false);
                 confirmWindow.Owner = this;
 
                 bool willOverWrite = false;
@@ -743,7 +743,7 @@ namespace CustomGridLineEditor
         private void ConnectResultEvent_ExpWin(WorkResultArgs e)
         {
             var result = (SDKController.EnumConnectResult)e.Result;
-            if (result == SDKController.EnumConnectResult.NONE)
+            if (result == SDKController.EnumConnectResult.OK)
             {
                 // Model確認結果の確認
                 var devProp = SDKController.Instance.GetDeviceProperty(VALRIREX.CrDevicePropertyCode.ExportRootDir);
@@ -785,7 +785,7 @@ namespace CustomGridLineEditor
             { 
             }
 
-            if (SDKController.EnumConnectResult.NONE < result && result <= SDKController.EnumConnectResult.NotSupportModel)
+            if (SDKController.EnumConnectResult.OK < result && result <= SDKController.EnumConnectResult.NotSupportModel)
             {
                 String title = CommonFunction.GetLocalizeResource("Common_General_AppTitle");
                 String desc = CommonFunction.GetLocalizeResource("Common_Error_FailedConnect_Title");
@@ -882,7 +882,7 @@ namespace CustomGridLineEditor
                 String firstMessage = CommonFunction.GetLocalizeResource("Export_SucceedSave");
                 String secondMessage = "";
                 var result = (CRSDKErrorInfo)e.Result!;
-                if (result.ErrorCode == (uint)VALRIREX.CrErrorCode.MtpDataThrowError)
+                if (result.ErrorCode == (uint)SDKController.EnumUploadStatus.ReceiveResult)
                 {
                     if (result.Param1 != (long)CRSDK_APP_TRANSFOMATION_ERRORED_TYPE.DmfFile)
                     {
@@ -987,7 +987,7 @@ namespace CustomGridLineEditor
                     {
                         foreach (KeyValuePair<long, CustomRadioComponent> opt in m_optCustom)
                         {
-                            if ((long)CGLType.Custom1 <= opt.Key && opt.Key <= (long)CGLType.Custom4 &&
+                            if ((long)VALRIREX.CrGridLineType.Custom1 <= opt.Key && opt.Key <= (long)VALRIREX.CrGridLineType.Custom4 &&
                                 opt.Key == (long)kvp.Key)
                             {
                                 if (opt.Value == null || opt.Value.filename == null)
@@ -1001,7 +1001,7 @@ namespace CustomGridLineEditor
                         }
                     }
                 }
-                var opt1 = m_optCustom[(long)CGLType.Custom1].opt;
+                var opt1 = m_optCustom[(long)VALRIREX.CrGridLineType.Custom1].opt;
                 if (opt1 != null)
                 {
                     opt1.IsChecked = true;

@@ -81,7 +81,7 @@ namespace CustomGridLineEditor
         }
 
         [MethodImpl(MethodImplOptions.NoOptimization)]
-        public static double Round(double value, int figure)
+        public static double Round(this double value, int figure)
         {
             int sign = value < 0 ? -1 : 1;
             double std = Math.Pow(10.0, figure);

@@ -13,6 +13,7 @@ namespace CustomGridLineEditor
     {
         // NoとYesのボタン
         NoYes,
+        YesNo = NoYes,
         // CancelとOKのボタン
         CancelOK,
     }

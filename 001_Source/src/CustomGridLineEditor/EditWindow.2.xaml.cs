@@ -564,11 +564,11 @@ namespace CustomGridLineEditor
             }
             else
             {
-                if (_selectedItem is EditItemCurve && !_selectedItem.IsValid)
+                if (_currentItem is EditItemCurve && !_currentItem.IsValid)
                 {
                     // click without drag: remove the empty item step.
-                    drawingCanvas.Children.Remove(_selectedItem.Element);
-                    _selectedItem = null;
+                    drawingCanvas.Children.Remove(_currentItem.Element);
+                    _currentItem = null;
                     EditManager.Instance.CancelLatestCommand();
                     return;
                 }

@@ -8,8 +8,7 @@ using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
 using System.Windows.Shapes;
-using CommonDefine;
-using CustomGridLineEditor.EditCommand;
+using static CustomGridLineEditor.CommonDefine;
 using CustomGridLineEditor.EditItems;
 
 namespace CustomGridLineEditor
@@ -19,6 +18,7 @@ namespace CustomGridLineEditor
         #region モード切替
         private enum Mode
         {
+            Draw,
             Select = 1,
             Crop,
             Line,
@@ -27,7 +27,7 @@ namespace CustomGridLineEditor
             Curve
         }
         
-        private enum DrawType
+        public enum DrawType
         {
             VariableLine = 0,
             Rectangle,
@@ -37,11 +37,13 @@ namespace CustomGridLineEditor
         #endregion
 
         #region 背景画像説明
-        enum BackgroundStatus
+        internal enum BackgroundStatus
         {
             Uploaded = 1,
             Change,
-            Reset
+            Reset,
+            On,
+            Off
         }
         #endregion
 
@@ -209,8 +211,8 @@ namespace CustomGridLineEditor
         {
             if (drawingCanvas != null)
             {
-                double ratioW = CommonDefine.CommonDefine.StaticTableAspectRatioLength[(int)aspectType, 0];
-                double ratioH = CommonDefine.CommonDefine.StaticTableAspectRatioLength[(int)aspectType, 1];
+                double ratioW = CommonDefine.StaticTableAspectRatioLength[(int)aspectType, 0];
+                double ratioH = CommonDefine.StaticTableAspectRatioLength[(int)aspectType, 1];
                 double ratio = ratioW / ratioH;
 
                 border.Height = 480;

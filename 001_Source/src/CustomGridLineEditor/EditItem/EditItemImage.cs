@@ -5,7 +5,6 @@ using System.Windows.Media.Imaging;
 using Image = System.Windows.Controls.Image;
 using DrawingRectangle = System.Drawing.Rectangle;
 using System.Windows.Media;
-using CustomGridLineEditor.Commands;
 
 namespace CustomGridLineEditor.EditItems
 {

@@ -4,7 +4,6 @@ using System.Windows.Controls;
 using System.Windows;
 using System.Windows.Media;
 using System.Windows.Shapes;
-using CustomGridLineEditor.Commands;
 using System.Windows.Media.Imaging;
 using DrawingRectangle = System.Drawing.Rectangle;
 using Cursor = System.Windows.Input.Cursor;

@@ -226,7 +226,7 @@ namespace CustomGridLineEditor.EditItems
             return new System.Windows.Point(clampedX, clampedY);
         }
 
-        protected static bool IsClicked(System.Windows.Point clickPosition, System.Windows.Point point, double tolerance)
+        protected static bool IsClicked(System.Windows.Point clickPosition, System.Windows.Point point, double tolerance = 10)
         {
             return Math.Abs(clickPosition.X - point.X) < tolerance &&
                    Math.Abs(clickPosition.Y - point.Y) < tolerance;
@@ -302,6 +302,11 @@ namespace CustomGridLineEditor.EditItems
         public static bool IsNewItem(this EditItem.DragMode mode)
         {
             return mode == EditItem.DragMode.NewItem;
+        }
+
+        public static bool IsDraggingToResize(this EditItem.DragMode mode)
+        {
+            return mode.IsCorner();
         }
 
     }

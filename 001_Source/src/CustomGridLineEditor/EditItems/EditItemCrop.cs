@@ -1,4 +1,3 @@
-using CustomGridlineGenerator;
 using System;
 using System.Drawing;
 using System.Windows;
@@ -16,7 +15,7 @@ namespace CustomGridLineEditor.EditItems
 
         // 建構子
         public EditItemCrop(Canvas canvas, Point initPoint, CropRectangle cropRectangle)
-            : base(canvas, initPoint, isInstantDraw: true)
+            : base(canvas, initPoint, isNew: true)
         {
             _crop = cropRectangle;
         }

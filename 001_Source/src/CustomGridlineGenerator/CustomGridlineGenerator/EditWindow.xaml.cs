@@ -1,3 +1,5 @@
+using System;
+using System.Linq;
 using System.Windows;
 using System.Windows.Input;
 using System.Windows.Media;
@@ -10,8 +12,6 @@ using System.IO;
 using System.Windows.Markup;
 using Application = System.Windows.Application;
 using MessageBox = System.Windows.MessageBox;
-using Detail = CustomGridLineEditor.DetailPage;
-using CrCommon;
 using System.Text.RegularExpressions;
 using static CustomGridLineEditor.CustomWindowBase;
 using System.Collections.Generic;

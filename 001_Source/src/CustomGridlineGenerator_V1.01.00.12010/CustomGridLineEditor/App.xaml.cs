@@ -26,7 +26,7 @@ namespace CustomGridLineEditor
                 Current.Shutdown();
             }
 
-            SDKController.Instance.Initialize();
+            SDKController.Instance.Initialize(0);
         }
 
         protected override void OnExit(ExitEventArgs e)

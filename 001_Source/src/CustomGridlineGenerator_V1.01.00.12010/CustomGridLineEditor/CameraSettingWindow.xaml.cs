@@ -10,33 +10,6 @@ using System.Threading.Tasks;
 
 namespace CustomGridLineEditor
 {
-    public class CustomRadioComponent
-    {
-        public long id; // val
-        public RadioButton opt; // ラジオボタン
-        public Label icon; // アイコン
-        public TextBlock filename; // ファイル名
-        public bool enable; // 選択できるかどうか
-
-        // コンストラクタ
-        public CustomRadioComponent(long t_id, RadioButton t_opt, Label t_icon, TextBlock t_filename)
-        {
-            id = t_id;
-            opt = t_opt;
-            icon = t_icon;
-            filename = t_filename;
-        }
-
-        public void SetEnable(bool _enable)
-        {
-            enable = _enable;
-            icon.IsEnabled = _enable;
-            filename.IsEnabled = _enable;
-            opt.IsChecked = false;
-            opt.IsEnabled = _enable;
-        }
-    }
-
     /// <summary>
     /// CameraSettingWindow.xaml の相互作用ロジック
     /// </summary>

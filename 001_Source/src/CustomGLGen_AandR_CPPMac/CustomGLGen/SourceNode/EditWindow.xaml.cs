@@ -12,17 +12,12 @@ using System.Windows.Media.Imaging;
 using System.Windows.Shapes;
 using CustomGridLineEditor.EditItems;
 using System.IO;
-using CameraDataManager.CameraSetting;
 using static CustomGridLineEditor.EditItems.EditItem;
 using System.Printing;
 using System.Windows.Media.Effects;
 using System.ComponentModel;
 using CustomGridLineEditor.UserControls;
 using System.Xml.Schema;
-using CustomGridlineGenerator.LicenseCheck;
-using static CustomGridlineGenerator.MainWindow;
-using CustomGridlineGenerator;
-using static CustomGridLineEditor.GetAspectRatioWindow;
 
 namespace CustomGridLineEditor
 {
@@ -58,6 +53,10 @@ namespace CustomGridLineEditor
         private DrawType currentDrawType = DrawType.Rectangle;
 
         private CloseData _closeData = new CloseData();
+        private bool isCropDescriptionClosedForever = false;
+
+        /// <summary>キャンバス操作で受け付けるキー</summary>
+        private readonly Key[] supportKeys = { Key.V, Key.Z, Key.Delete, Key.Up, Key.Down, Key.Left, Key.Right, Key.E, Key.C };
         private ConfirmResultValue _multiImageRes = ConfirmResultValue.NO;
 
         const int CheckBoxLimit = 50;
@@ -91,6 +90,33 @@ namespace CustomGridLineEditor
         private double defaultScale = 1.0;
         private double zoomSliderValue = 1.0;
 
+
+        /// <summary>ウィンドウを閉じる理由</summary>
+        private enum CloseReason
+        {
+            Default,
+            ToPreviewWindow
+        }
+
+        /// <summary>ウィンドウを閉じる時の情報</summary>
+        private class CloseData
+        {
+            public bool isClose = false;
+            public CloseReason closeReason = CloseReason.Default;
+        }
+
+        /// <summary>Exifの向き情報（Tag 274）</summary>
+        private enum ExifOrientation : ushort
+        {
+            TopLeft = 1,
+            TopRight,
+            BottomRight,
+            BottomLeft,
+            LeftTop,
+            RightTop,
+            RightBottom,
+            LeftBottom
+        }
 
         #endregion
 

@@ -3,7 +3,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media;
-using static CommonDefine;
+using static CustomGridLineEditor.CommonDefine;
 using CustomGridLineEditor.UserControls;
 
 namespace CustomGridLineEditor

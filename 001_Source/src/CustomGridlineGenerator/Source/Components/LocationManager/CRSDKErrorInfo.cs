@@ -1,5 +1,12 @@
 namespace CustomGridLineEditor
 {
+    /// <summary>カメラへの転送結果（CrWarningExt_UploadCustomGridLineFile の Param1）</summary>
+    public enum CRSDK_APP_TRANSFOMATION_ERRORED_TYPE
+    {
+        /// <summary>グリッドラインファイルとして受け付けられた（転送成功）</summary>
+        DmfFile = 0,
+    }
+
     public class CRSDKErrorInfo
     {
         public CRSDKErrorInfo(uint _code, int _param1, int _param2, int _param3)
