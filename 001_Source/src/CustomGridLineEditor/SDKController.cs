@@ -1061,6 +1061,7 @@ namespace CustomGridLineEditor
                 }
                 else
                 {
+                    retVal = false;
                     // 取れていないので、返却用リストを作る
                     foreach (CrDeviceProperty<byte> item in backList)
                     {

@@ -137,7 +137,7 @@ namespace CustomGridLineEditor
                                 {
                                     break;
                                 }
-                                componment.Value.filename.Text = kvp.Value.ToString().Replace("_", "__");
+                                componment.Value.filename.Text = kvp.Value.ToString();
                                 break;
                             }
                         }
