@@ -166,11 +166,6 @@ namespace VALRIREX
         CrLiveViewProperty_LiveViewUndefined = 0x00001000,              // Undefined Property for LiveView
         CrLiveViewProperty_LiveViewMaxVal = 0x00002000
     }
-    public enum CrCommandParam : uint
-    {
-        CrCommandParam_Up = 0x00000001,
-        CrCommandParam_Down = 0x00000002
-    }
     public enum CrCommand_Param : uint
     {
         CrCommand_Param_Down = 0x00000001,
@@ -713,18 +708,6 @@ namespace VALRIREX
         CrPaintLookMultiMatrixAxis_G_Minus = 0x580,
         CrPaintLookMultiMatrixAxis_CY = 0x600,
         CrPaintLookMultiMatrixAxis_CY_Plus = 0x601
-    }
-    public enum CrCommandId : uint
-    {
-        CrCommandId_IntervalRecording_Start_Stop = 0x0000000f, // Interval recording start/stop.
-        CrCommandId_IntervalRecording_Start_Stop_Toggle = 0x00000010, // Interval recording start/stop toggle.
-        CrCommandId_Focus_IR = 0x00000094, // IR (Infrared Light) focus.
-        CrCommandId_SetSetting = 0x00000119, // SetSetting
-        CrCommandId_SetDualMediaMovieRecordingArea = 0x00000120, // Media Slot 2 Recording Adjustment
-        CrCommandId_SetProperShutterSpeed = 0x00000110, // Set proper shutter speed command.
-        CrCommandId_CancelSetProperShutterSpeed = 0x00000111, // Set proper shutter speed cancel command.
-        CrCommandId_Switch_MR_SelfTimer = 0x00000112, // Switch media-recording self-timer.
-        CrCommandId_FirmwareUpload = 0x00000113
     }
     //-------------------------------------------------------------
     // Definition of Error Code
