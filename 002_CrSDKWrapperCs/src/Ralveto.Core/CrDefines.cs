@@ -66,6 +66,8 @@ namespace VALRIREX
     CrError_Genric_InvalidHandle = unchecked(0x8005),
     /// <summary>Generic error: Illegal parameter</summary>
     CrError_Genric_InvalidParameter = unchecked(0x8006),
+    /// <summary>Generic error: Illegal state</summary>
+    Cr_IllegalStateError = unchecked(0x8007),
 
     /// <summary>File operation: Unknown</summary>
     CrError_File_Unknown = unchecked(0x8100),
@@ -256,6 +258,8 @@ namespace VALRIREX
     CrError_Adaptor_TemporaryStorageFull = unchecked(0x8710),
     /// <summary>Application adaptor: Device Status Error</summary>
     CrError_Adaptor_CameraStatusError = unchecked(0x8711),
+    /// <summary>Application adaptor: Device not found</summary>
+    CrError_Adaptor_DeviceNotFound = unchecked(0x8712),
 
     /// <summary>Device on camera: Unknown</summary>
     CrError_Device_Unknown = unchecked(0x8800),
@@ -742,6 +746,10 @@ namespace VALRIREX
     CrWarning_DisplayListChanged_Reserved30 = unchecked(0x200C2),
     /// <summary>prop Reserved31 (reserved for future use)</summary>
     CrWarning_DisplayListChanged_Reserved31 = unchecked(0x200C3),
+    /// <summary>Warning: Still image store destination is changed.</summary>
+    CrWarning_StillImageStoreDestinationChange = unchecked(0x200C4),
+    /// <summary>Warning: Movie store destination is changed.</summary>
+    CrWarning_MovieStoreDestinationChange = unchecked(0x200C5),
 
     /// <summary>Warning: Unknown warning</summary>
     CrWarningExt_Unknown = unchecked(0x60000),
@@ -778,6 +786,8 @@ namespace VALRIREX
     CrWarningExt_DownloadSceneFile = unchecked(0x6000F),
     /// <summary>Warning: Upload custom grid line file result</summary>
     CrWarningExt_UploadCustomGridLineFile = unchecked(0x60010),
+    /// <summary>Warning: Upload custom grid line file result (same as CrWarningExt_UploadCustomGridLineFile)</summary>
+    CrWarning_UploadCustomGridLineFile_Result = CrWarningExt_UploadCustomGridLineFile,
   }
 
   /// <summary> [Obsolate] exposure control type </summary>
