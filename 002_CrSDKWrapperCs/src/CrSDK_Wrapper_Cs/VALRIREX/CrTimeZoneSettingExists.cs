@@ -1,0 +1,6 @@
+namespace VALRIREX
+{
+    public enum CrTimeZoneSettingExists : byte
+    {
+    }
+}

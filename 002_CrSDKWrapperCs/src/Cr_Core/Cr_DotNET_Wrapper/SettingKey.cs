@@ -1,0 +1,7 @@
+namespace VALRIREX
+{
+	public enum SettingKey : uint		// SettingKey (key of Get/SetDeviceSetting)
+	{
+	}
+
+}
