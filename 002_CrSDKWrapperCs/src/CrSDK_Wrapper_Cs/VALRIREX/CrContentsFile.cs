@@ -226,4 +226,58 @@ namespace VALRIREX
 
         CrContentsFile_VideoCodec_Hevc = 0x48323635,
     }
+
+    /* Contents file */
+    public class CrContentsFile
+    {
+        public uint fileId;
+        public ushort filePathLength;
+        public string filePath;
+        public CrContentsFile_FileFormat fileFormat;
+        public ulong fileSize;
+        public byte[] umid;
+        public byte isImageParamExsist;
+        public CrContentsFile_ImageParam imageParam;
+        public byte isVideoParamExsist;
+        public CrContentsFile_VideoParam videoParam;
+        public byte isAudioParamExsist;
+        public CrContentsFile_AudioParam audioParam;
+    }
+
+    public class CrContentsFile_ImageParam
+    {
+        public uint imagePixWidth;
+        public uint imagePixHeight;
+    }
+
+    public class CrContentsFile_VideoParam
+    {
+        public uint startTimeCode;
+        public uint endTimeCode;
+        public CrContentsFile_VideoCodec videoCodec;
+        public uint proxyStatus;
+        public CrContentsFile_GopStructure gopStructure;
+        public uint width;
+        public uint height;
+        public CrContentsFile_AspectRatio aspectRatio;
+        public CrContentsFile_ColorFormat colorFormat;
+        public uint imageBitDepth;
+        public uint framesPerThousandSeconds;
+        public CrContentsFile_ScanType scanType;
+        public uint bitrateMbps;
+        public uint imageFramesPerThousandSeconds;
+        public CrContentsFile_ProfileIndication profileIndication;
+        public uint profileLevel;
+        public CrContentsFile_Rdd18metaCaptureGammaEquation rdd18metaCaptureGammaEquation;
+        public CrContentsFile_Rdd18metaColorPrimaries rdd18metaColorPrimaries;
+        public CrContentsFile_Rdd18metaCodingEquations rdd18metaCodingEquations;
+    }
+
+    public class CrContentsFile_AudioParam
+    {
+        public CrContentsFile_AudioCodec audioCodec;
+        public uint audioBitDepth;
+        public uint samplingRate;
+        public CrContentsFile_NumberOfChannels numberOfChannels;
+    }
 }

@@ -40,4 +40,27 @@ namespace VALRIREX
 
         CrContentsInfo_Rating_5 = 0x5,
     }
+
+    /* Contents information */
+    public class CrContentsInfo
+    {
+        public CrContentsInfo_ContentType contentType;
+        public uint contentId;
+        public uint dirNumber;
+        public uint fileNumber;
+        public CrContentsInfo_GroupType groupType;
+        public uint groupId;
+        public byte representative;
+        public CrCaptureDate creationDatetimeUTC;
+        public CrCaptureDate modificationDatetimeUTC;
+        public CrCaptureDate creationDatetimeLocaltime;
+        public CrCaptureDate modificationDatetimeLocaltime;
+        public CrContentsInfo_Rating rating;
+        public byte protectionStatus;
+        public byte dummyContent;
+        public uint shotMarkNum;
+        public uint filesNum;
+        public uint[] shotMark;
+        public System.Collections.Generic.List<CrContentsFile> files;
+    }
 }

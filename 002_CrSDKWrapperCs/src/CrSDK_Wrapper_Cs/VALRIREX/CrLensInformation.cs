@@ -1,0 +1,11 @@
+namespace VALRIREX
+{
+    /* Lens information */
+    public class CrLensInformation
+    {
+        public CrLensInformationType type;
+        public ushort dataVersion;
+        public uint normalizedValue;
+        public uint focusPosition;
+    }
+}

@@ -1,0 +1,9 @@
+namespace VALRIREX
+{
+    /* Date folder */
+    public class CrMtpFolderInfo
+    {
+        public uint handle;
+        public string folderName;
+    }
+}
