@@ -358,7 +358,11 @@ CR_EXPORT int CR_API UploadCustomGridLineFile(void *deviceHandle, uint8_t gridLi
 
 	char path[1024];
 	utf16ToUtf8(path, sizeof(path), fileName);
+#ifdef _WIN32
+	FILE *file = _wfopen((const wchar_t *)fileName, L"rb");
+#else
 	FILE *file = fopen(path, "rb");
+#endif
 	unsigned char *data = NULL;
 	long size = -1;
 	if (file != NULL) {

@@ -845,7 +845,9 @@ namespace CustomGridLineEditor
                             errCode = item;
                         }
                     }
-                    m_wngList.Clear();
+                    // 接続中の通知だけを取り除く（RequestDisplayStringList_Success などは残す）
+                    m_wngList.RemoveAll(item => item == CrErrorCode.CrWarning_StillImageStoreDestinationChange
+                        || item == CrErrorCode.CrWarning_MovieStoreDestinationChange);
 
                     if (errCode != CrErrorCode.CrError_None)
                     {

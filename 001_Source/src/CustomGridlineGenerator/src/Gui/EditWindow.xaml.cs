@@ -134,7 +134,7 @@ namespace CustomGridLineEditor
             }
             displayParameterReset();
             cropCheckBox.IsChecked = false;
-            cropCheckBox.Visibility = Visibility.Hidden;
+            cropCheckBox.Visibility = Visibility.Collapsed;
             cropBorder.Visibility = Visibility.Hidden;
             drawingCanvas.Children.Remove(cropShape.CropRect);
             cropShape = null;
