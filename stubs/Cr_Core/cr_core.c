@@ -107,7 +107,6 @@ static struct {
 	long size;
 } slots[SLOT_COUNT];
 
-static char listedNames[SLOT_COUNT][256];
 static int initialized;
 static int connected;
 static OnConnected onConnected;
@@ -303,9 +302,6 @@ CR_EXPORT int CR_API RequestDisplayStringList(void *deviceHandle, uint32_t type)
 	if (deviceHandle != &device || !connected) {
 		return CR_ERR_DISCONNECTED;
 	}
-	for (int i = 0; i < SLOT_COUNT; ++i) {
-		strcpy(listedNames[i], slots[i].name);
-	}
 	onWarning(CR_WARN_DISPLAY_STRING_LIST_SUCCESS);
 	return CR_OK;
 }
@@ -335,8 +331,8 @@ CR_EXPORT int CR_API CWGetDisplayStringListInfo(void *deviceHandle, uint32_t ind
 	info->dataType = CR_DATA_TYPE_UINT8;
 	info->listType = CR_DISPLAY_STRING_CUSTOM_GRID_FILE_NAME;
 	info->value = CUSTOM1 + index;
-	info->displayStringSize = (uint32_t)strlen(listedNames[index]) + 1;
-	memcpy(info->displayString, listedNames[index], info->displayStringSize);
+	info->displayStringSize = (uint32_t)strlen(slots[index].name) + 1;
+	memcpy(info->displayString, slots[index].name, info->displayStringSize);
 	return CR_OK;
 }
 
