@@ -599,7 +599,7 @@ namespace CustomGridLineEditor
         /// <param name="encoder">エンコーダ―</param>
         private BitmapEncoder? createSaveImage(BitmapEncoder? encoder)
         {
-            if (CommonDefine.EnumDrawOrientationType.HORIZONTAL == this.orientType)
+            if (CommonDefine.EnumDrawOrientationType.VERTICAL == this.orientType)
             {
                 if (this.previewImage.RenderTransform is RotateTransform preRotate)
                 {
