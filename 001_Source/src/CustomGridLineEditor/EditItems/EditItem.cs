@@ -304,10 +304,5 @@ namespace CustomGridLineEditor.EditItems
             return mode == EditItem.DragMode.NewItem;
         }
 
-        public static bool IsDraggingToResize(this EditItem.DragMode mode)
-        {
-            return mode.IsCorner();
-        }
-
     }
 }

@@ -506,7 +506,7 @@ namespace CustomGridLineEditor.EditItems
 
         public override bool IsDraggingToResize()
         {
-            return DragModeExtensions.IsDraggingToResize(_dragMode);
+            return _dragMode.IsCorner();
         }
 
         public override EditItem CloneRaw()
