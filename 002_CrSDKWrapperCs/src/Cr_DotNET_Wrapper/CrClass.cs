@@ -22,7 +22,7 @@ namespace VALRIREX
             }
             else
             {
-                string currentFullPath = Environment.CurrentDirectory + System.IO.Path.DirectorySeparatorChar + fileName;
+                string currentFullPath = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, fileName);
                 if (File.Exists(currentFullPath))
                 {
                     strCrWrapperLibraryName = currentFullPath;

@@ -358,6 +358,16 @@ namespace VALRIREX
                     _onNotifyMonitorUpdated,
                     out _deviceHandle
                 );
+            Marshal.FreeHGlobal(p_namebytePtr);
+            Marshal.FreeHGlobal(p_modelbytePtr);
+            Marshal.FreeHGlobal(p_connectiontypenamebytePtr);
+            Marshal.FreeHGlobal(p_adaptornamebytePtr);
+            Marshal.FreeHGlobal(p_guidbytePtr);
+            Marshal.FreeHGlobal(p_pairingnecessitybytePtr);
+            Marshal.FreeHGlobal(p_userIdbytePtr);
+            Marshal.FreeHGlobal(p_userPasswordbytePtr);
+            Marshal.FreeHGlobal(p_fingerprintbytePtr);
+            Marshal.FreeHGlobal(p_byteArrIdbytePtr);
             if (Error.IsFailed((CrErrorCode)RetCode))
             {
                 _deviceHandle = IntPtr.Zero;
@@ -1780,14 +1790,14 @@ namespace VALRIREX
                 if (CrFTPJobControlType.CrFTPJobControlType_Delete == control
                     && CrFTPJobDeleteType.CrFTPJobDeleteType_All == deleteType)
                 {
-                    pList[0] = (IntPtr)0;
+                    Marshal.WriteInt32(pList[0], 0);
                 }
                 else
                 {
                     for(int i = 0; i < listSize; i++)
                     {
                         UInt32 val = jobList.ElementAt(i);
-                        pList[i] = (IntPtr)val;
+                        Marshal.WriteInt32(pList[i], (int)val);
                     }
                 }
                 
