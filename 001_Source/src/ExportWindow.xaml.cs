@@ -607,14 +607,14 @@ namespace CustomGridLineEditor
                     {
                         var tansform = new RotateTransform(-90);
                         var converted = new TransformedBitmap((BitmapSource)encoder!.Frames[0], tansform);
-                        encoder.Frames.Clear();
+                        encoder = new PngBitmapEncoder();
                         encoder.Frames.Add(BitmapFrame.Create(converted));
                     }
                     else if (preRotate.Angle == -180)
                     {
                         var tansform = new RotateTransform(90);
                         var converted = new TransformedBitmap((BitmapSource)encoder!.Frames[0], tansform);
-                        encoder.Frames.Clear();
+                        encoder = new PngBitmapEncoder();
                         encoder.Frames.Add(BitmapFrame.Create(converted));
                     }
                 }

@@ -110,6 +110,11 @@ public class SDKControllerTests : IDisposable
         var e = await Raised(CGGCommonEventType.UPDATE_PROPERTY, () => Sdk.DoUpdateCheck_DeviceProperty(new() { type }, 1));
         Assert.False((bool)e.Value);
         Assert.Equal(new[] { CrDevicePropertyCode.GridLineType }, (List<CrDevicePropertyCode>)e.Value2);
+
+        // a check that cannot read the camera's value (here a text, not a byte) is no confirmation
+        var firmware = new CrDeviceProperty<byte> { code = CrDevicePropertyCode.Firmware_Version, valueType = CrDataType.UInt8, currentValue = 1 };
+        e = await Raised(CGGCommonEventType.UPDATE_PROPERTY, () => Sdk.DoUpdateCheck_DeviceProperty(new() { firmware }, 1));
+        Assert.False((bool)e.Value);
     }
 
     private static async Task Connect()

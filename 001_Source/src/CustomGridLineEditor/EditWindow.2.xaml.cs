@@ -298,11 +298,14 @@ namespace CustomGridLineEditor
         {
             x.Text = "";
             y.Text = "";
+            startingPositionX.Text = "";
+            startingPositionY.Text = "";
             endPositionX.Text = "";
             endPositionY.Text = "";
             w.Text = "";
             h.Text = "";
             OutlineColorInput.Text = "";
+            FillColorInput.Text = "";
 
             positionBorder.Visibility = Visibility.Collapsed;
             linePositionBorder.Visibility = Visibility.Collapsed;

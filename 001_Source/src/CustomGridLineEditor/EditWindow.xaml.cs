@@ -439,6 +439,10 @@ namespace CustomGridLineEditor
                         displayParameter(target.Element);
 
                         //一回前の処理
+                        if (movingCommand != null)
+                        {
+                            EditManager.Instance.ExecuteCommand(movingCommand);
+                        }
                         movingCommand = target.CreateEditCommand();
                     }
                 }
@@ -680,7 +684,7 @@ namespace CustomGridLineEditor
             // Canvasのみで構成される部品：線形状描画
             Line newLine = new Line
             {
-                Stroke = CreateDefaultStrokeBrush(),
+                Stroke = new SolidColorBrush((currentLineColor as SolidColorBrush).Color),
                 StrokeThickness = lineThickness,
                 Opacity = currentLineOpacity,
                 X1 = clickPosition.X,
@@ -711,8 +715,7 @@ namespace CustomGridLineEditor
             Rectangle newRectangle = new Rectangle
             {
                 Stroke = CreateDefaultStrokeBrush(),
-                StrokeThickness = lineThickness,
-                Opacity = currentLineOpacity
+                StrokeThickness = lineThickness
             };
 
             // DefaultSetting
@@ -745,8 +748,7 @@ namespace CustomGridLineEditor
             Ellipse newEllipse = new Ellipse
             {
                 Stroke = CreateDefaultStrokeBrush(),
-                StrokeThickness = lineThickness,
-                Opacity = currentLineOpacity
+                StrokeThickness = lineThickness
             };
 
             // DefaultSetting
@@ -780,7 +782,7 @@ namespace CustomGridLineEditor
             // Canvasのみで構成される部品：Curve
             Polyline newPolyline = new Polyline
             {
-                Stroke = CreateDefaultStrokeBrush(),
+                Stroke = new SolidColorBrush((currentLineColor as SolidColorBrush).Color),
                 StrokeThickness = lineThickness,
                 Opacity = currentLineOpacity,
                 StrokeLineJoin =  PenLineJoin.Round,

@@ -255,9 +255,18 @@ namespace CustomGridLineEditor
         private CrErrorCode ConnectToCamera()
         {
             m_connectSts = EnumConnDisconnReceivedCondition.REQUEST_CONNECT;
-            m_wngList.Clear();
-            m_errList.Clear();
-            m_wngExtList.Clear();
+            lock (m_wngList)
+            {
+                m_wngList.Clear();
+            }
+            lock (m_errList)
+            {
+                m_errList.Clear();
+            }
+            lock (m_wngExtList)
+            {
+                m_wngExtList.Clear();
+            }
 
             // カメラオブジェクトなし
             if (camera is null)
@@ -529,7 +538,8 @@ namespace CustomGridLineEditor
             // カメラ設定の決定
             if (EnumConnectResult.CameraDecide == ret_enum)
             {
-                //各対応する通知受け取りの非同期処理を子タスクとして登録する
+                //各対応する通知受け取りの非同期処理を子タスクとして登録する（子タスクは接続リクエスト中の間だけ待つ）
+                m_connectSts = EnumConnDisconnReceivedCondition.REQUEST_CONNECT;
                 List<Task<CrErrorCode>> arrayTask = new();
                 Task<CrErrorCode> taskCheckOnConnected = Task.Run(() => TaskConnect_OnConnected());
                 arrayTask.Add(taskCheckOnConnected);
@@ -582,6 +592,14 @@ namespace CustomGridLineEditor
                         ret_enum = EnumConnectResult.Timeout;
                     }
                 }
+                // 応答のないまま終えた接続リクエストを取り下げ、子タスクを終わらせる
+                lock (m_lockConnectSts)
+                {
+                    if (EnumConnDisconnReceivedCondition.REQUEST_CONNECT == m_connectSts)
+                    {
+                        m_connectSts = EnumConnDisconnReceivedCondition.INITIAL;
+                    }
+                }
                 try
                 {
                     arrayTask.Remove(taskCheckOnConnected);
@@ -603,6 +621,12 @@ namespace CustomGridLineEditor
                 else if (IsConnected())
                 {
                     DisconnectFromCamera();
+                }
+                else if (camera != null)
+                {
+                    // 接続できなかったカメラオブジェクトは解放し、次の接続で取り直す
+                    camera.ReleaseDevice();
+                    camera = null;
                 }
             }
 
@@ -1073,7 +1097,8 @@ namespace CustomGridLineEditor
             }
             catch (System.Exception)
             {
-                // Ignore
+                // 確認できなかったので失敗とする
+                retVal = false;
             }
 
             m_eventCommon?.Invoke(new CGGCommonEventArgs(CGGCommonEventType.UPDATE_PROPERTY, retVal, retCodeList));

@@ -31,6 +31,7 @@ namespace CustomGridLineEditor
             this.Title = title;
             this.lblDesc.Text = desc;
             this.dispButtonType = type;
+            this.checkNextShow.IsChecked = isCheck;
 
             if (this.dispButtonType == ConfirmButtonType.YesNo)
             {

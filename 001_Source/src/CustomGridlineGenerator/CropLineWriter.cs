@@ -23,7 +23,7 @@ namespace CustomGridLineEditor
         /// <param name="height">Crop Line Coordinate height</param>
         public static void Write(string targetFilePath, int x, int y, int width, int height)
         {
-            string tempFilePath = Path.GetTempPath() + "output_with_crop_line.png";
+            string tempFilePath = Path.GetTempFileName();
 
             byte[] signature = new byte[8];
             using (FileStream originalStream = new FileStream(targetFilePath, FileMode.Open, FileAccess.Read))

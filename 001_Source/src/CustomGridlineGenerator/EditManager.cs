@@ -86,6 +86,7 @@ namespace CustomGridLineEditor
                 tempList.Reverse();
                 tempList.Insert(0, _droppedCommand);
                 _commandStack = new Stack<ICommand>(tempList);
+                _droppedCommand = null;
             }
 
             if (_commandStack.IsEmpty())

@@ -372,7 +372,7 @@ namespace CustomGridLineEditor
         }
         private void imageWidth_LostFocus(object sender, RoutedEventArgs e)
         {
-            ProcessInputW();
+            if (_selectedItem != null) SetItemW(_selectedItem, (TextBox)sender);
             isHandledByTextBox = false;
         }
         private void w_GotFocus(object sender, RoutedEventArgs e)
@@ -415,7 +415,7 @@ namespace CustomGridLineEditor
         }
         private void imageHeight_LostFocus(object sender, RoutedEventArgs e)
         {
-            ProcessInputH();
+            if (_selectedItem != null) SetItemH(_selectedItem, (TextBox)sender);
             isHandledByTextBox = false;
         }
         private void h_GotFocus(object sender, RoutedEventArgs e)

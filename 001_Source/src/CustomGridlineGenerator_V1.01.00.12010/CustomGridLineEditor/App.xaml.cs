@@ -24,6 +24,7 @@ namespace CustomGridLineEditor
                 SimpleNotifyWindow win = new SimpleNotifyWindow(null, error_title, error_description);
                 win.ShowDialog();
                 Current.Shutdown();
+                return;
             }
 
             SDKController.Instance.Initialize(0);

@@ -102,6 +102,10 @@ namespace CustomGridLineEditor
                     {
                         gridLineDisplayOnOff.IsChecked = true;
                     }
+                    else
+                    {
+                        gridLineDisplayOnOff.IsChecked = false;
+                    }
                 }
 
                 var edTrigger = SDKController.Instance.GetDeviceProperty(CrDevicePropertyCode.GridLineDisplayPlayback);
@@ -112,6 +116,10 @@ namespace CustomGridLineEditor
                     if (CrGridLineDisplay.ON == (CrGridLineDisplay)edTrigger.currentValue)
                     {
                         gridLineDisplayPlayOnOff.IsChecked = true;
+                    }
+                    else
+                    {
+                        gridLineDisplayPlayOnOff.IsChecked = false;
                     }
                 }
 

@@ -567,6 +567,7 @@ namespace CustomGridLineEditor
                 .Where(l => l.FormatDescription == "JPEG" || l.FormatDescription == "PNG")
                 .Where(l => l.FormatID == bmp?.RawFormat.Guid)
                 .ToList();
+            bmp.Dispose();
             if (imageCodecInfo == null || imageCodecInfo.Count == 0)
             {
                 var caption = CommonFunction.GetLocalizeResource("Common_General_AppTitle");
