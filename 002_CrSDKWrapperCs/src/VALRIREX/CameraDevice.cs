@@ -860,9 +860,9 @@ namespace VALRIREX
 
         /** @brief Method to get the detail information of a contents getted by GetContentsHandleList.
 		  
-		 @param contentsHandles A contents handle for listup contents. This must be getted by GetContentshandleList method.
+		 @param contentsHandle A contents handle for listup contents. This must be getted by GetContentshandleList method.
 		 */
-        public CrMtpContentsInfo GetContentsDetailInfo(UInt32 contentsHandles)
+        public CrMtpContentsInfo GetContentsDetailInfo(UInt32 contentsHandle)
         {
             CrMtpContentsInfo result = new CrMtpContentsInfo();
 
@@ -870,7 +870,7 @@ namespace VALRIREX
             {
                 IntPtr pInfo = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(Lib.CWMtpContentsInfo)));
 
-                if (Error.IsSucceed((CrErrorCode)NativeMethods.GetContentsDetailInfo(_deviceHandle, contentsHandles, pInfo)))
+                if (Error.IsSucceed((CrErrorCode)NativeMethods.GetContentsDetailInfo(_deviceHandle, contentsHandle, pInfo)))
                 {
                     // Convert data
                     Lib.CWMtpContentsInfo info = (Lib.CWMtpContentsInfo)Marshal.PtrToStructure(pInfo, typeof(Lib.CWMtpContentsInfo));
@@ -963,13 +963,13 @@ namespace VALRIREX
         /** @brief Method to get a file from a camera.
 		  
 		 @param type Type of file to transfer
-		 @param filrPath file save destination path
+		 @param filePath file save destination path
 		 @param fileName file name
 		 @param password pasword
 		 */
-        public CrErrorCode DownloadSettingFile(CrDownloadSettingFileType type, string filrPath, string fileName, string password = "")
+        public CrErrorCode DownloadSettingFile(CrDownloadSettingFileType type, string filePath, string fileName, string password = "")
         {
-            IntPtr pFilePath = Marshal.StringToHGlobalUni(filrPath);
+            IntPtr pFilePath = Marshal.StringToHGlobalUni(filePath);
             IntPtr pFileName = Marshal.StringToHGlobalUni(fileName);
             IntPtr pPassword = Marshal.StringToHGlobalUni(password);
 
@@ -3347,7 +3347,7 @@ namespace VALRIREX
                 UInt32 idSize,
                 UInt32 idType,
                 UInt32 connectionStatus,
-                UInt32 sshSsupport,
+                UInt32 sshSupport,
                 Int16 usbPid,
                 IntPtr name,
                 IntPtr model,
@@ -3390,7 +3390,7 @@ namespace VALRIREX
 			internal static extern int ReleaseDevice(IntPtr deviceHandle);
 
 			[DllImport(DLLPath, EntryPoint = "CWGetDevicePropertyCount")]
-			internal static extern int GetDevicePropertyCount(IntPtr deviceHandle, out UInt32 numOfPropoties);
+			internal static extern int GetDevicePropertyCount(IntPtr deviceHandle, out UInt32 numOfProperties);
 
 			[DllImport(DLLPath, EntryPoint = "CWGetDeviceProperty")]
 			internal static extern int GetDeviceProperty(IntPtr deviceHandle, UInt32 index, IntPtr property);
@@ -3510,7 +3510,7 @@ namespace VALRIREX
 			internal static extern int SetSaveInfo( IntPtr deviceHandle, string path, string prefix, int no );
 
             [DllImport(DLLPath, EntryPoint = "ImportLUTFile")]
-            internal static extern int ImportLUTFile(IntPtr deviceHandle, IntPtr filePath, CrBaseLookNumber nummber);
+            internal static extern int ImportLUTFile(IntPtr deviceHandle, IntPtr filePath, CrBaseLookNumber number);
 
             [DllImport(DLLPath, EntryPoint = "RequestFTPServerSettingList")]
             internal static extern int RequestFTPServerSettingList(IntPtr deviceHandle);
