@@ -15,17 +15,17 @@ namespace VALRIREX
 #else
             const string fileName = @"Cr_DotNET_Wrapper.dll";
 #endif
-            string createdFullPath = Directory.GetCurrentDirectory() + System.IO.Path.DirectorySeparatorChar + fileName;
-            if (File.Exists(createdFullPath))
+            string workingDirFullPath = Directory.GetCurrentDirectory() + System.IO.Path.DirectorySeparatorChar + fileName;
+            if (File.Exists(workingDirFullPath))
             {
-                strCrWrapperLibraryName = createdFullPath;
+                strCrWrapperLibraryName = workingDirFullPath;
             }
             else
             {
-                string currentFullPath = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, fileName);
-                if (File.Exists(currentFullPath))
+                string programDirFullPath = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, fileName);
+                if (File.Exists(programDirFullPath))
                 {
-                    strCrWrapperLibraryName = currentFullPath;
+                    strCrWrapperLibraryName = programDirFullPath;
                 }
                 else
                 {
