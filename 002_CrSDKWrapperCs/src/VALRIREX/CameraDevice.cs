@@ -1781,10 +1781,10 @@ namespace VALRIREX
             IntPtr[] pList = new IntPtr[listSize];
             try
             {
-                int jobListSize = Marshal.SizeOf(typeof(UInt32));
+                int jobIdSize = Marshal.SizeOf(typeof(UInt32));
                 for (UInt32 i = 0; i < listSize; ++i)
                 {
-                    pList[i] = Marshal.AllocHGlobal(jobListSize);
+                    pList[i] = Marshal.AllocHGlobal(jobIdSize);
                 }
 
                 if (CrFTPJobControlType.CrFTPJobControlType_Delete == control
