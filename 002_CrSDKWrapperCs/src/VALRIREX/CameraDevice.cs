@@ -588,8 +588,7 @@ namespace VALRIREX
             CrErrorCode ret;
             
             // Memory allocation
-            Lib.CWImageInfo wkCwImageInfo = new Lib.CWImageInfo();
-            Lib.CWImageInfo wrkImgInfo  = wkCwImageInfo;
+            Lib.CWImageInfo wrkImgInfo = new Lib.CWImageInfo();
             pInfo = Marshal.AllocHGlobal(Marshal.SizeOf<Lib.CWImageInfo>(wrkImgInfo));
             Marshal.StructureToPtr<Lib.CWImageInfo>(wrkImgInfo, pInfo, false);
 
@@ -1264,10 +1263,7 @@ namespace VALRIREX
 		  */
         public CrErrorCode GetDeviceSetting(SettingKey key, out uint value)
         {
-            uint setValue = 0;
-
-            int retCode = NativeMethods.GetDeviceSetting(_deviceHandle, (uint)key, out setValue);
-            value = setValue;
+            int retCode = NativeMethods.GetDeviceSetting(_deviceHandle, (uint)key, out value);
 
             return (CrErrorCode)retCode;
         }
@@ -1673,13 +1669,13 @@ namespace VALRIREX
 
         /** @brief Method to set the FTP Job setting to camera.
 
-		 @param addJob Setting data
+		 @param setting Setting data
 		  */
-        public CrErrorCode SetFTPJob(CrFTPJobSetting addJob)
+        public CrErrorCode SetFTPJob(CrFTPJobSetting setting)
         {
             CrErrorCode retCode = CrErrorCode.CrError_Api;
 
-            if (null == addJob.clipPath || 0 == addJob.clipPath.Length)
+            if (null == setting.clipPath || 0 == setting.clipPath.Length)
             {
                 return CrErrorCode.CrError_Generic_InvalidParameter;
             }
@@ -1688,7 +1684,6 @@ namespace VALRIREX
             try
             {
                 // Convert data
-                CrFTPJobSetting setting = addJob;
                 Lib.CWFTPJobSetting ftpJob = new Lib.CWFTPJobSetting();
                 ftpJob.trimType = (UInt32)setting.trimType;
                 ftpJob.serverId = setting.serverId;
