@@ -536,7 +536,7 @@ namespace VALRIREX
                     UInt64 currentValue = 0x00;
                     if (property.currentValue != null)
                     {
-                        if ((prop.valueType & 0x1000u) == 0x1000u)
+                        if ((prop.valueType & (uint)CrDataType.CrDataType_SignBit) == (uint)CrDataType.CrDataType_SignBit)
                         {
                             currentValue = unchecked((UInt64)Convert.ToInt64(property.currentValue));
                         }
@@ -2015,7 +2015,7 @@ namespace VALRIREX
                 UInt32 imageSize;
                 ret = (CrErrorCode)NativeMethods.GetOSDImage(
                     _deviceHandle,
-                    2465792,
+                    CrDefines.OSD_IMAGE_MAX_SIZE,
                     out frameNo,
                     out imageSize,
                     pInfo,
@@ -2681,7 +2681,7 @@ namespace VALRIREX
             {
                 int retCode = NativeMethods.GetTimeZoneSetting(_deviceHandle, pTimeZoneSetting);
                 
-                if (0 != retCode) return null;
+                if (Error.IsFailed((CrErrorCode)retCode)) return null;
 
                 Lib.CWTimeZoneSetting timeZoneSetting = (Lib.CWTimeZoneSetting)Marshal.PtrToStructure(pTimeZoneSetting, typeof(Lib.CWTimeZoneSetting));
 
@@ -2747,7 +2747,7 @@ namespace VALRIREX
 		  */
         public CrErrorCode UploadSceneFile(string fileName, CrSceneFileIndex sceneFileIndex)
         {
-            if ((UInt32)sceneFileIndex < 1 || 16 < (UInt32)sceneFileIndex)
+            if (sceneFileIndex < CrSceneFileIndex.CrScene_1 || CrSceneFileIndex.CrScene_16 < sceneFileIndex)
             {
                 return CrErrorCode.CrError_Generic_InvalidParameter;
             }
@@ -2774,7 +2774,7 @@ namespace VALRIREX
 		  */
         public CrErrorCode DownloadSceneFile(string filePath, string fileName, CrSceneFileIndex sceneFileIndex)
         {
-            if ((UInt32)sceneFileIndex < 1 || 16 < (UInt32)sceneFileIndex)
+            if (sceneFileIndex < CrSceneFileIndex.CrScene_1 || CrSceneFileIndex.CrScene_16 < sceneFileIndex)
             {
                 return CrErrorCode.CrError_Generic_InvalidParameter;
             }
