@@ -536,7 +536,7 @@ namespace VALRIREX
                     UInt64 currentValue = 0x00;
                     if (property.currentValue != null)
                     {
-                        if ((prop.valueType & 0x1000u) == 0x1000u)
+                        if ((prop.valueType & (uint)CrDataType.CrDataType_SignBit) == (uint)CrDataType.CrDataType_SignBit)
                         {
                             currentValue = unchecked((UInt64)Convert.ToInt64(property.currentValue));
                         }
@@ -588,8 +588,7 @@ namespace VALRIREX
             CrErrorCode ret;
             
             // Memory allocation
-            Lib.CWImageInfo wkCwImageInfo = new Lib.CWImageInfo();
-            Lib.CWImageInfo wrkImgInfo  = wkCwImageInfo;
+            Lib.CWImageInfo wrkImgInfo = new Lib.CWImageInfo();
             pInfo = Marshal.AllocHGlobal(Marshal.SizeOf<Lib.CWImageInfo>(wrkImgInfo));
             Marshal.StructureToPtr<Lib.CWImageInfo>(wrkImgInfo, pInfo, false);
 
@@ -860,9 +859,9 @@ namespace VALRIREX
 
         /** @brief Method to get the detail information of a contents getted by GetContentsHandleList.
 		  
-		 @param contentsHandles A contents handle for listup contents. This must be getted by GetContentshandleList method.
+		 @param contentsHandle A contents handle for listup contents. This must be getted by GetContentshandleList method.
 		 */
-        public CrMtpContentsInfo GetContentsDetailInfo(UInt32 contentsHandles)
+        public CrMtpContentsInfo GetContentsDetailInfo(UInt32 contentsHandle)
         {
             CrMtpContentsInfo result = new CrMtpContentsInfo();
 
@@ -870,7 +869,7 @@ namespace VALRIREX
             {
                 IntPtr pInfo = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(Lib.CWMtpContentsInfo)));
 
-                if (Error.IsSucceed((CrErrorCode)NativeMethods.GetContentsDetailInfo(_deviceHandle, contentsHandles, pInfo)))
+                if (Error.IsSucceed((CrErrorCode)NativeMethods.GetContentsDetailInfo(_deviceHandle, contentsHandle, pInfo)))
                 {
                     // Convert data
                     Lib.CWMtpContentsInfo info = (Lib.CWMtpContentsInfo)Marshal.PtrToStructure(pInfo, typeof(Lib.CWMtpContentsInfo));
@@ -963,13 +962,13 @@ namespace VALRIREX
         /** @brief Method to get a file from a camera.
 		  
 		 @param type Type of file to transfer
-		 @param filrPath file save destination path
+		 @param filePath file save destination path
 		 @param fileName file name
 		 @param password pasword
 		 */
-        public CrErrorCode DownloadSettingFile(CrDownloadSettingFileType type, string filrPath, string fileName, string password = "")
+        public CrErrorCode DownloadSettingFile(CrDownloadSettingFileType type, string filePath, string fileName, string password = "")
         {
-            IntPtr pFilePath = Marshal.StringToHGlobalUni(filrPath);
+            IntPtr pFilePath = Marshal.StringToHGlobalUni(filePath);
             IntPtr pFileName = Marshal.StringToHGlobalUni(fileName);
             IntPtr pPassword = Marshal.StringToHGlobalUni(password);
 
@@ -1264,10 +1263,7 @@ namespace VALRIREX
 		  */
         public CrErrorCode GetDeviceSetting(SettingKey key, out uint value)
         {
-            uint setValue = 0;
-
-            int retCode = NativeMethods.GetDeviceSetting(_deviceHandle, (uint)key, out setValue);
-            value = setValue;
+            int retCode = NativeMethods.GetDeviceSetting(_deviceHandle, (uint)key, out value);
 
             return (CrErrorCode)retCode;
         }
@@ -1673,13 +1669,13 @@ namespace VALRIREX
 
         /** @brief Method to set the FTP Job setting to camera.
 
-		 @param addJob Setting data
+		 @param setting Setting data
 		  */
-        public CrErrorCode SetFTPJob(CrFTPJobSetting addJob)
+        public CrErrorCode SetFTPJob(CrFTPJobSetting setting)
         {
             CrErrorCode retCode = CrErrorCode.CrError_Api;
 
-            if (null == addJob.clipPath || 0 == addJob.clipPath.Length)
+            if (null == setting.clipPath || 0 == setting.clipPath.Length)
             {
                 return CrErrorCode.CrError_Generic_InvalidParameter;
             }
@@ -1688,7 +1684,6 @@ namespace VALRIREX
             try
             {
                 // Convert data
-                CrFTPJobSetting setting = addJob;
                 Lib.CWFTPJobSetting ftpJob = new Lib.CWFTPJobSetting();
                 ftpJob.trimType = (UInt32)setting.trimType;
                 ftpJob.serverId = setting.serverId;
@@ -1781,10 +1776,10 @@ namespace VALRIREX
             IntPtr[] pList = new IntPtr[listSize];
             try
             {
-                int jobListSize = Marshal.SizeOf(typeof(UInt32));
+                int jobIdSize = Marshal.SizeOf(typeof(UInt32));
                 for (UInt32 i = 0; i < listSize; ++i)
                 {
-                    pList[i] = Marshal.AllocHGlobal(jobListSize);
+                    pList[i] = Marshal.AllocHGlobal(jobIdSize);
                 }
 
                 if (CrFTPJobControlType.CrFTPJobControlType_Delete == control
@@ -2020,7 +2015,7 @@ namespace VALRIREX
                 UInt32 imageSize;
                 ret = (CrErrorCode)NativeMethods.GetOSDImage(
                     _deviceHandle,
-                    2465792,
+                    CrDefines.OSD_IMAGE_MAX_SIZE,
                     out frameNo,
                     out imageSize,
                     pInfo,
@@ -2686,7 +2681,7 @@ namespace VALRIREX
             {
                 int retCode = NativeMethods.GetTimeZoneSetting(_deviceHandle, pTimeZoneSetting);
                 
-                if (0 != retCode) return null;
+                if (Error.IsFailed((CrErrorCode)retCode)) return null;
 
                 Lib.CWTimeZoneSetting timeZoneSetting = (Lib.CWTimeZoneSetting)Marshal.PtrToStructure(pTimeZoneSetting, typeof(Lib.CWTimeZoneSetting));
 
@@ -2752,7 +2747,7 @@ namespace VALRIREX
 		  */
         public CrErrorCode UploadSceneFile(string fileName, CrSceneFileIndex sceneFileIndex)
         {
-            if ((UInt32)sceneFileIndex < 1 || 16 < (UInt32)sceneFileIndex)
+            if (sceneFileIndex < CrSceneFileIndex.CrScene_1 || CrSceneFileIndex.CrScene_16 < sceneFileIndex)
             {
                 return CrErrorCode.CrError_Generic_InvalidParameter;
             }
@@ -2779,7 +2774,7 @@ namespace VALRIREX
 		  */
         public CrErrorCode DownloadSceneFile(string filePath, string fileName, CrSceneFileIndex sceneFileIndex)
         {
-            if ((UInt32)sceneFileIndex < 1 || 16 < (UInt32)sceneFileIndex)
+            if (sceneFileIndex < CrSceneFileIndex.CrScene_1 || CrSceneFileIndex.CrScene_16 < sceneFileIndex)
             {
                 return CrErrorCode.CrError_Generic_InvalidParameter;
             }
@@ -3347,7 +3342,7 @@ namespace VALRIREX
                 UInt32 idSize,
                 UInt32 idType,
                 UInt32 connectionStatus,
-                UInt32 sshSsupport,
+                UInt32 sshSupport,
                 Int16 usbPid,
                 IntPtr name,
                 IntPtr model,
@@ -3390,7 +3385,7 @@ namespace VALRIREX
 			internal static extern int ReleaseDevice(IntPtr deviceHandle);
 
 			[DllImport(DLLPath, EntryPoint = "CWGetDevicePropertyCount")]
-			internal static extern int GetDevicePropertyCount(IntPtr deviceHandle, out UInt32 numOfPropoties);
+			internal static extern int GetDevicePropertyCount(IntPtr deviceHandle, out UInt32 numOfProperties);
 
 			[DllImport(DLLPath, EntryPoint = "CWGetDeviceProperty")]
 			internal static extern int GetDeviceProperty(IntPtr deviceHandle, UInt32 index, IntPtr property);
@@ -3510,7 +3505,7 @@ namespace VALRIREX
 			internal static extern int SetSaveInfo( IntPtr deviceHandle, string path, string prefix, int no );
 
             [DllImport(DLLPath, EntryPoint = "ImportLUTFile")]
-            internal static extern int ImportLUTFile(IntPtr deviceHandle, IntPtr filePath, CrBaseLookNumber nummber);
+            internal static extern int ImportLUTFile(IntPtr deviceHandle, IntPtr filePath, CrBaseLookNumber number);
 
             [DllImport(DLLPath, EntryPoint = "RequestFTPServerSettingList")]
             internal static extern int RequestFTPServerSettingList(IntPtr deviceHandle);
