@@ -143,7 +143,7 @@ namespace CustomGridLineEditor
             SourceInitialized += (s, e) =>
             {
                 WindowTitleBarHelper.SetTitleBarColor(this);
-                HwndSource source = HwndSource.FromHwnd(new WindowInteropHelper((Window)this).Handle);
+                HwndSource source = HwndSource.FromHwnd(new WindowInteropHelper(this).Handle);
                 source.AddHook(new HwndSourceHook(WndProc));
             };
 
@@ -503,11 +503,11 @@ namespace CustomGridLineEditor
             {
                 pasteIndex = drawingCanvas.Children.IndexOf(cropShape.CropRect) + 1;
             }
-            _currentItem = (CustomGridLineEditor.EditItems.EditItem)item.Copy(pasteIndex - 1);
+            _currentItem = item.Copy(pasteIndex - 1);
         }
         else
         {
-            _currentItem = (CustomGridLineEditor.EditItems.EditItem)item.Copy(null);
+            _currentItem = item.Copy(null);
         }
 
         if (_currentItem != null)

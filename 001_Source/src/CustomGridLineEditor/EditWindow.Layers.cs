@@ -605,7 +605,7 @@ namespace CustomGridLineEditor
             }
 
             var aspectRatio = (double)bmpImage.PixelWidth / (double)bmpImage.PixelHeight;
-            var canvasAspectRatio = (double)border.Width / (double)border.Height;
+            var canvasAspectRatio = border.Width / border.Height;
             double newWidth, newHeight;
             if (aspectRatio > canvasAspectRatio)
             {
