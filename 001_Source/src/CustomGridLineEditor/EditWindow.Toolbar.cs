@@ -407,62 +407,62 @@ namespace CustomGridLineEditor
             {
                 Orientation = System.Windows.Controls.Orientation.Vertical
             };
-            var popupTextBlock1 = new System.Windows.Controls.TextBlock()
+            var deleteTextBlock = new System.Windows.Controls.TextBlock()
             {
                 Text = CommonFunction.GetLocalizeResource("Edit_Layer_Delete"),
                 FontSize = 16,
                 Width = 192,
                 Height = 21,
             };
-            var popupButton1 = new System.Windows.Controls.Button()
+            var deleteButton = new System.Windows.Controls.Button()
             {
-                Content = popupTextBlock1,
+                Content = deleteTextBlock,
                 Width = 224,
                 Height = 40,
                 Margin = new Thickness(0, 11, 0, 0),
                 Style = (Style)FindResource("NoFrameBlackButtonStyle")
             };
 
-            var popupTextBlock2 = new System.Windows.Controls.TextBlock()
+            var reproduceTextBlock = new System.Windows.Controls.TextBlock()
             {
                 Text = CommonFunction.GetLocalizeResource("Edit_Layer_Reproduce"),
                 FontSize = 16,
                 Width = 192,
                 Height = 21
             };
-            var popupButton2 = new System.Windows.Controls.Button()
+            var reproduceButton = new System.Windows.Controls.Button()
             {
-                Content = popupTextBlock2,
+                Content = reproduceTextBlock,
                 Width = 224,
                 Height = 40,
                 Margin = new Thickness(0, 4, 0, 0),
                 Style = (Style)FindResource("NoFrameBlackButtonStyle")
             };
 
-            var popupTextBlock3 = new System.Windows.Controls.TextBlock()
+            var replaceTextBlock = new System.Windows.Controls.TextBlock()
             {
                 Text = CommonFunction.GetLocalizeResource("Edit_Layer_Replace"),
                 FontSize = 16,
                 Width = 192,
                 Height = 21
             };
-            var popupButton3 = new System.Windows.Controls.Button()
+            var replaceButton = new System.Windows.Controls.Button()
             {
-                Content = popupTextBlock3,
+                Content = replaceTextBlock,
                 Width = 224,
                 Height = 40,
                 Margin = new Thickness(0, 4, 0, 0),
                 Style = (Style)FindResource("NoFrameBlackButtonStyle")
             };
 
-            popupContent.Children.Add(popupButton1);
+            popupContent.Children.Add(deleteButton);
             if (checkBox != cropCheckBox && checkBox != baseCheckBox)
             {
-                popupContent.Children.Add(popupButton2);
+                popupContent.Children.Add(reproduceButton);
             }
             if (checkBox == baseCheckBox)
             {
-                popupContent.Children.Add(popupButton3);
+                popupContent.Children.Add(replaceButton);
             }
 
             var popupBorder = new Border()
@@ -488,9 +488,9 @@ namespace CustomGridLineEditor
                 AllowsTransparency = true
             };
 
-            popupButton1.Click += (s, a) => { popup.IsOpen = false; onDelete?.Invoke(); };
-            popupButton2.Click += (s, a) => { popup.IsOpen = false; onReproduction?.Invoke(); };
-            popupButton3.Click += (s, a) => { popup.IsOpen = false; onReplace?.Invoke(); };
+            deleteButton.Click += (s, a) => { popup.IsOpen = false; onDelete?.Invoke(); };
+            reproduceButton.Click += (s, a) => { popup.IsOpen = false; onReproduction?.Invoke(); };
+            replaceButton.Click += (s, a) => { popup.IsOpen = false; onReplace?.Invoke(); };
 
             return popup;
         }
