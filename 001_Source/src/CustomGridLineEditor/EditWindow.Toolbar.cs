@@ -316,18 +316,18 @@ namespace CustomGridLineEditor
         // Cropコンテンツ生成関数
         public StackPanel createCropContent()
         {
-            var Content = new StackPanel()
+            var content = new StackPanel()
             {
                 Orientation = System.Windows.Controls.Orientation.Horizontal
             };
-            var Image = new System.Windows.Controls.Image()
+            var icon = new System.Windows.Controls.Image()
             {
                 Source = new BitmapImage(new Uri("Images/ic_item_crop.png", UriKind.Relative)),
                 Width = 24,
                 Height = 24,
                 Margin = new Thickness(16, 0, 0, 0)
             };
-            var TextBlock = new System.Windows.Controls.TextBlock()
+            var layerName = new System.Windows.Controls.TextBlock()
             {
                 Text = CommonFunction.GetLocalizeResource("Edit_Layer_Crop"),
                 Width = 207,
@@ -338,9 +338,9 @@ namespace CustomGridLineEditor
                 Margin = new Thickness(16, 0, 0, 0)
             };
 
-            Content.Children.Add(Image);
-            Content.Children.Add(createCheckBoxContent(TextBlock));
-            return Content;
+            content.Children.Add(icon);
+            content.Children.Add(createCheckBoxContent(layerName));
+            return content;
         }
 
 
@@ -358,13 +358,13 @@ namespace CustomGridLineEditor
                 BorderBrush = new SolidColorBrush(System.Windows.Media.Colors.Transparent),
                 Margin = new Thickness(16, 0, 0, 0)
             };
-            var Image = new System.Windows.Controls.Image
+            var showImage = new System.Windows.Controls.Image
             {
                 Source = new BitmapImage(new Uri("Images/ic_item_visibility.png", UriKind.Relative)),
                 VerticalAlignment = VerticalAlignment.Center
             };
             var InnerGrid = new Grid();
-            InnerGrid.Children.Add(Image);
+            InnerGrid.Children.Add(showImage);
 
             button.Content = InnerGrid;
             button.Click += additionalButton_Click;
