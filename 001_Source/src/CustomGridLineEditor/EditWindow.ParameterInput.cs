@@ -385,7 +385,7 @@ namespace CustomGridLineEditor
             SetItemW(_selectedItem, w);
         }
 
-        private void SetItemW(EditItem _selectedItem, TextBox textBox)
+        private void SetItemW(EditItem editItem, TextBox textBox)
         {
             if (!int.TryParse(textBox.Text, out int wValue))
             {
@@ -395,10 +395,10 @@ namespace CustomGridLineEditor
                 previousParamSetting();
                 return;
             }
-            _selectedItem.ProcessInputW(wValue, GetCurrentAspectKeepState());
-            SelectRectangleUpdate(_selectedItem);
-            displayParameter(_selectedItem.Element);
-            UpdateCropPath(_selectedItem);
+            editItem.ProcessInputW(wValue, GetCurrentAspectKeepState());
+            SelectRectangleUpdate(editItem);
+            displayParameter(editItem.Element);
+            UpdateCropPath(editItem);
         }
 
         private void h_KeyDown(object sender, KeyEventArgs e)
@@ -428,7 +428,7 @@ namespace CustomGridLineEditor
             SetItemH(_selectedItem, h);
         }
 
-        private void SetItemH(EditItem _selectedItem, TextBox textBox)
+        private void SetItemH(EditItem editItem, TextBox textBox)
         {
             if (!int.TryParse(textBox.Text, out int hValue))
             {
@@ -438,10 +438,10 @@ namespace CustomGridLineEditor
                 previousParamSetting();
                 return;
             }
-            _selectedItem.ProcessInputH(hValue, GetCurrentAspectKeepState());
-            SelectRectangleUpdate(_selectedItem);
-            displayParameter(_selectedItem.Element);
-            UpdateCropPath(_selectedItem);
+            editItem.ProcessInputH(hValue, GetCurrentAspectKeepState());
+            SelectRectangleUpdate(editItem);
+            displayParameter(editItem.Element);
+            UpdateCropPath(editItem);
         }
 
         private void OutlineColorInput_KeyDown(object sender, KeyEventArgs e)
