@@ -110,12 +110,12 @@ namespace CustomGridLineEditor
         /// <summary>
         /// EditItemから対応するCheckBoxをツリーから検索する
         /// </summary>
-        /// <param name="editImage">EditItem</param>
-        private CheckBox SearchCheckBox(EditItem editImage)
+        /// <param name="editItem">EditItem</param>
+        private CheckBox SearchCheckBox(EditItem editItem)
         {
             foreach (CheckBox checkBox in checkboxStackPanel.Children.OfType<CheckBox>())
             {
-                if (checkBox.Tag is Tuple<EditItem, BackgroundStatus> tagItem && tagItem.Item1 == editImage)
+                if (checkBox.Tag is Tuple<EditItem, BackgroundStatus> tagItem && tagItem.Item1 == editItem)
                 {
                     return checkBox;
                 }

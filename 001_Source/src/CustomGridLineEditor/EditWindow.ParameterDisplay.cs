@@ -449,9 +449,9 @@ namespace CustomGridLineEditor
             Cursor newCursor = Cursors.Arrow;
             if (shape == selectRectangle)
             {
-                if (baseCheckBox.Tag is Tuple<EditItem, BackgroundStatus> tb && baseCheckBox.IsChecked == true)
+                if (baseCheckBox.Tag is Tuple<EditItem, BackgroundStatus> baseTag && baseCheckBox.IsChecked == true)
                 {
-                    _selectedItem = tb.Item1;
+                    _selectedItem = baseTag.Item1;
                     return _selectedItem.GetCursor(mousePosition);
                 }
 
@@ -469,17 +469,17 @@ namespace CustomGridLineEditor
             {
                 newCursor = cropShape.GetCursor(mousePosition);
             }
-            else if (baseCheckBox.Tag is Tuple<EditItem, BackgroundStatus> bt && bt.Item1.Element == shape)
+            else if (baseCheckBox.Tag is Tuple<EditItem, BackgroundStatus> baseTag && baseTag.Item1.Element == shape)
             {
-                return bt.Item1.GetCursor(mousePosition);
+                return baseTag.Item1.GetCursor(mousePosition);
             }
             else
             {
                 foreach (CheckBox checkBox in checkboxStackPanel.Children.OfType<CheckBox>())
                 {
-                    if (checkBox.Tag is Tuple<EditItem, BackgroundStatus> t && t.Item1.Element == shape)
+                    if (checkBox.Tag is Tuple<EditItem, BackgroundStatus> tag && tag.Item1.Element == shape)
                     {
-                        newCursor = t.Item1.GetCursor(mousePosition);
+                        newCursor = tag.Item1.GetCursor(mousePosition);
                     }
                 }
             }

@@ -64,11 +64,11 @@ namespace CustomGridLineEditor
                         EditManager.Instance.ExecuteCommand(new VisibleStatusCommand(item.Element, imageInControl, bitMapImage));
                         imageInControl.Source = new BitmapImage(new Uri("Images/ic_item_visibility.png", UriKind.Relative));
                         item.Element.Visibility = System.Windows.Visibility.Visible;
-                        if (item is EditItemCrop cropShape1 && cropShape1 == cropShape)
+                        if (item is EditItemCrop cropItem && cropItem == cropShape)
                         {
                             if (cropCheckBox.IsChecked == true)
                             {
-                                SetCropPath(cropShape1.CropRect);
+                                SetCropPath(cropItem.CropRect);
                             }
                             else
                             {
@@ -166,10 +166,10 @@ namespace CustomGridLineEditor
             checkBox.IsChecked = true;
             IsCropCloseButtonClick = false;
             _selectedItem = null;
-            Tuple<EditItem, BackgroundStatus>? check = checkBox.Tag as Tuple<EditItem, BackgroundStatus>;
-            if (check != null && check.Item1 is not EditItemCrop)
+            Tuple<EditItem, BackgroundStatus>? tag = checkBox.Tag as Tuple<EditItem, BackgroundStatus>;
+            if (tag != null && tag.Item1 is not EditItemCrop)
             {
-                _selectedItem = check.Item1;
+                _selectedItem = tag.Item1;
                 displayParameter(_selectedItem.Element);
                 selectedLayerCheckBox = checkBox;
                 CreateSelectedRectangle(_selectedItem);
@@ -710,20 +710,20 @@ namespace CustomGridLineEditor
                     opacity = fillOpacity / 100.0;
                 }
             }
-            SolidColorBrush? previousBrush = new SolidColorBrush(Colors.Transparent) { Opacity = opacity };
+            SolidColorBrush? transparentBrush = new SolidColorBrush(Colors.Transparent) { Opacity = opacity };
 
             if (_selectedItem != null)
             {
                 if(_selectedItem is EditItemShape editItem && !isOutline)
                 {
-                    editItem.SetFillColor(previousBrush);
+                    editItem.SetFillColor(transparentBrush);
                 }
                 else
                 {
-                    _selectedItem.SetStrokeColor(previousBrush);
+                    _selectedItem.SetStrokeColor(transparentBrush);
                 }
             }
-            return previousBrush;
+            return transparentBrush;
 
         }
     }

@@ -210,8 +210,8 @@ namespace CustomGridLineEditor
             {
                 string title = CommonFunction.GetLocalizeResource("Common_General_AppTitle"); ;
                 string message = CommonFunction.GetLocalizeResource("Edit_Error_addCrop");
-                var check = new SimpleNotifyWindow(this, title, message, WindowGrayOut);
-                check.ShowDialog();
+                var dlg = new SimpleNotifyWindow(this, title, message, WindowGrayOut);
+                dlg.ShowDialog();
             }
             else
             {
