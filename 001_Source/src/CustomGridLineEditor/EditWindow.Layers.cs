@@ -187,7 +187,7 @@ namespace CustomGridLineEditor
         /// <param name="setStrokeThicknessParam">設定された太さ</param>
         public void setStrokeThickness(double setStrokeThicknessParam)
         {
-            if (Thickness.Text == setStrokeThicknessParam.ToString() || selectedLayerCheckBox == null)
+            if (thicknessText.Text == setStrokeThicknessParam.ToString() || selectedLayerCheckBox == null)
             {
                 return;
             }

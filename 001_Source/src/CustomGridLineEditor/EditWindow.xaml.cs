@@ -821,7 +821,7 @@ namespace CustomGridLineEditor
         {
             string strokeThicknessText = strokeThicknessValue.ToString();
 
-            Thickness.Text = strokeThicknessText;
+            thicknessText.Text = strokeThicknessText;
             strokeThicknessSelector.SetThicknessValue(strokeThicknessValue);
         }
         # endregion
