@@ -606,12 +606,12 @@ namespace CustomGridLineEditor
         isSelected = isSelectMode;
         if (isSelected)
         {
-            isSelectedButton.Style = (Style)FindResource("RoundWhiteButtonStyle");
+            selectButton.Style = (Style)FindResource("RoundWhiteButtonStyle");
             selectButtonImage.Source = new BitmapImage(new Uri("Images/ic_button_select_on.png", UriKind.Relative));
         }
         else
         {
-            isSelectedButton.Style = (Style)FindResource("ToolbarNoFrameBlackButtonStyle");
+            selectButton.Style = (Style)FindResource("ToolbarNoFrameBlackButtonStyle");
             selectButtonImage.Source = new BitmapImage(new Uri("Images/ic_button_select_off.png", UriKind.Relative));
             displayParameterReset();
 

@@ -162,7 +162,7 @@ namespace CustomGridLineEditor
             }
         }
 
-        private void isSelectedButton_Click(object sender, RoutedEventArgs e)
+        private void selectButton_Click(object sender, RoutedEventArgs e)
         {
             if (isSelected)
             {
