@@ -143,7 +143,7 @@ namespace CustomGridLineEditor
             SourceInitialized += (s, e) =>
             {
                 WindowTitleBarHelper.SetTitleBarColor(this);
-                HwndSource source = HwndSource.FromHwnd(new WindowInteropHelper((Window)this).Handle);
+                HwndSource source = HwndSource.FromHwnd(new WindowInteropHelper(this).Handle);
                 source.AddHook(new HwndSourceHook(WndProc));
             };
 
@@ -503,11 +503,11 @@ namespace CustomGridLineEditor
             {
                 pasteIndex = drawingCanvas.Children.IndexOf(cropShape.CropRect) + 1;
             }
-            _currentItem = (CustomGridLineEditor.EditItems.EditItem)item.Copy(pasteIndex - 1);
+            _currentItem = item.Copy(pasteIndex - 1);
         }
         else
         {
-            _currentItem = (CustomGridLineEditor.EditItems.EditItem)item.Copy(null);
+            _currentItem = item.Copy(null);
         }
 
         if (_currentItem != null)
@@ -606,12 +606,12 @@ namespace CustomGridLineEditor
         isSelected = isSelectMode;
         if (isSelected)
         {
-            isSelectedButton.Style = (Style)FindResource("RoundWhiteButtonStyle");
+            selectButton.Style = (Style)FindResource("RoundWhiteButtonStyle");
             selectButtonImage.Source = new BitmapImage(new Uri("Images/ic_button_select_on.png", UriKind.Relative));
         }
         else
         {
-            isSelectedButton.Style = (Style)FindResource("ToolbarNoFrameBlackButtonStyle");
+            selectButton.Style = (Style)FindResource("ToolbarNoFrameBlackButtonStyle");
             selectButtonImage.Source = new BitmapImage(new Uri("Images/ic_button_select_off.png", UriKind.Relative));
             displayParameterReset();
 

@@ -110,12 +110,12 @@ namespace CustomGridLineEditor
         /// <summary>
         /// EditItemから対応するCheckBoxをツリーから検索する
         /// </summary>
-        /// <param name="editImage">EditItem</param>
-        private CheckBox SearchCheckBox(EditItem editImage)
+        /// <param name="editItem">EditItem</param>
+        private CheckBox SearchCheckBox(EditItem editItem)
         {
             foreach (CheckBox checkBox in checkboxStackPanel.Children.OfType<CheckBox>())
             {
-                if (checkBox.Tag is Tuple<EditItem, BackgroundStatus> tagItem && tagItem.Item1 == editImage)
+                if (checkBox.Tag is Tuple<EditItem, BackgroundStatus> tagItem && tagItem.Item1 == editItem)
                 {
                     return checkBox;
                 }
@@ -187,7 +187,7 @@ namespace CustomGridLineEditor
         /// <param name="setStrokeThicknessParam">設定された太さ</param>
         public void setStrokeThickness(double setStrokeThicknessParam)
         {
-            if (Thickness.Text == setStrokeThicknessParam.ToString() || selectedLayerCheckBox == null)
+            if (thicknessText.Text == setStrokeThicknessParam.ToString() || selectedLayerCheckBox == null)
             {
                 return;
             }
@@ -605,7 +605,7 @@ namespace CustomGridLineEditor
             }
 
             var aspectRatio = (double)bmpImage.PixelWidth / (double)bmpImage.PixelHeight;
-            var canvasAspectRatio = (double)border.Width / (double)border.Height;
+            var canvasAspectRatio = border.Width / border.Height;
             double newWidth, newHeight;
             if (aspectRatio > canvasAspectRatio)
             {

@@ -64,11 +64,11 @@ namespace CustomGridLineEditor
                         EditManager.Instance.ExecuteCommand(new VisibleStatusCommand(item.Element, imageInControl, bitMapImage));
                         imageInControl.Source = new BitmapImage(new Uri("Images/ic_item_visibility.png", UriKind.Relative));
                         item.Element.Visibility = System.Windows.Visibility.Visible;
-                        if (item is EditItemCrop cropShape1 && cropShape1 == cropShape)
+                        if (item is EditItemCrop cropItem && cropItem == cropShape)
                         {
                             if (cropCheckBox.IsChecked == true)
                             {
-                                SetCropPath(cropShape1.CropRect);
+                                SetCropPath(cropItem.CropRect);
                             }
                             else
                             {
@@ -166,10 +166,10 @@ namespace CustomGridLineEditor
             checkBox.IsChecked = true;
             IsCropCloseButtonClick = false;
             _selectedItem = null;
-            Tuple<EditItem, BackgroundStatus>? check = checkBox.Tag as Tuple<EditItem, BackgroundStatus>;
-            if (check != null && check.Item1 is not EditItemCrop)
+            Tuple<EditItem, BackgroundStatus>? tag = checkBox.Tag as Tuple<EditItem, BackgroundStatus>;
+            if (tag != null && tag.Item1 is not EditItemCrop)
             {
-                _selectedItem = check.Item1;
+                _selectedItem = tag.Item1;
                 displayParameter(_selectedItem.Element);
                 selectedLayerCheckBox = checkBox;
                 CreateSelectedRectangle(_selectedItem);
@@ -385,7 +385,7 @@ namespace CustomGridLineEditor
             SetItemW(_selectedItem, w);
         }
 
-        private void SetItemW(EditItem _selectedItem, TextBox textBox)
+        private void SetItemW(EditItem editItem, TextBox textBox)
         {
             if (!int.TryParse(textBox.Text, out int wValue))
             {
@@ -395,10 +395,10 @@ namespace CustomGridLineEditor
                 previousParamSetting();
                 return;
             }
-            _selectedItem.ProcessInputW(wValue, GetCurrentAspectKeepState());
-            SelectRectangleUpdate(_selectedItem);
-            displayParameter(_selectedItem.Element);
-            UpdateCropPath(_selectedItem);
+            editItem.ProcessInputW(wValue, GetCurrentAspectKeepState());
+            SelectRectangleUpdate(editItem);
+            displayParameter(editItem.Element);
+            UpdateCropPath(editItem);
         }
 
         private void h_KeyDown(object sender, KeyEventArgs e)
@@ -428,7 +428,7 @@ namespace CustomGridLineEditor
             SetItemH(_selectedItem, h);
         }
 
-        private void SetItemH(EditItem _selectedItem, TextBox textBox)
+        private void SetItemH(EditItem editItem, TextBox textBox)
         {
             if (!int.TryParse(textBox.Text, out int hValue))
             {
@@ -438,10 +438,10 @@ namespace CustomGridLineEditor
                 previousParamSetting();
                 return;
             }
-            _selectedItem.ProcessInputH(hValue, GetCurrentAspectKeepState());
-            SelectRectangleUpdate(_selectedItem);
-            displayParameter(_selectedItem.Element);
-            UpdateCropPath(_selectedItem);
+            editItem.ProcessInputH(hValue, GetCurrentAspectKeepState());
+            SelectRectangleUpdate(editItem);
+            displayParameter(editItem.Element);
+            UpdateCropPath(editItem);
         }
 
         private void OutlineColorInput_KeyDown(object sender, KeyEventArgs e)
@@ -710,20 +710,20 @@ namespace CustomGridLineEditor
                     opacity = fillOpacity / 100.0;
                 }
             }
-            SolidColorBrush? previousBrush = new SolidColorBrush(Colors.Transparent) { Opacity = opacity };
+            SolidColorBrush? transparentBrush = new SolidColorBrush(Colors.Transparent) { Opacity = opacity };
 
             if (_selectedItem != null)
             {
                 if(_selectedItem is EditItemShape editItem && !isOutline)
                 {
-                    editItem.SetFillColor(previousBrush);
+                    editItem.SetFillColor(transparentBrush);
                 }
                 else
                 {
-                    _selectedItem.SetStrokeColor(previousBrush);
+                    _selectedItem.SetStrokeColor(transparentBrush);
                 }
             }
-            return previousBrush;
+            return transparentBrush;
 
         }
     }

@@ -162,7 +162,7 @@ namespace CustomGridLineEditor
             }
         }
 
-        private void isSelectedButton_Click(object sender, RoutedEventArgs e)
+        private void selectButton_Click(object sender, RoutedEventArgs e)
         {
             if (isSelected)
             {
@@ -210,8 +210,8 @@ namespace CustomGridLineEditor
             {
                 string title = CommonFunction.GetLocalizeResource("Common_General_AppTitle"); ;
                 string message = CommonFunction.GetLocalizeResource("Edit_Error_addCrop");
-                var check = new SimpleNotifyWindow(this, title, message, WindowGrayOut);
-                check.ShowDialog();
+                var dlg = new SimpleNotifyWindow(this, title, message, WindowGrayOut);
+                dlg.ShowDialog();
             }
             else
             {
@@ -316,18 +316,18 @@ namespace CustomGridLineEditor
         // Cropコンテンツ生成関数
         public StackPanel createCropContent()
         {
-            var Content = new StackPanel()
+            var content = new StackPanel()
             {
                 Orientation = System.Windows.Controls.Orientation.Horizontal
             };
-            var Image = new System.Windows.Controls.Image()
+            var icon = new System.Windows.Controls.Image()
             {
                 Source = new BitmapImage(new Uri("Images/ic_item_crop.png", UriKind.Relative)),
                 Width = 24,
                 Height = 24,
                 Margin = new Thickness(16, 0, 0, 0)
             };
-            var TextBlock = new System.Windows.Controls.TextBlock()
+            var layerName = new System.Windows.Controls.TextBlock()
             {
                 Text = CommonFunction.GetLocalizeResource("Edit_Layer_Crop"),
                 Width = 207,
@@ -338,9 +338,9 @@ namespace CustomGridLineEditor
                 Margin = new Thickness(16, 0, 0, 0)
             };
 
-            Content.Children.Add(Image);
-            Content.Children.Add(createCheckBoxContent(TextBlock));
-            return Content;
+            content.Children.Add(icon);
+            content.Children.Add(createCheckBoxContent(layerName));
+            return content;
         }
 
 
@@ -358,13 +358,13 @@ namespace CustomGridLineEditor
                 BorderBrush = new SolidColorBrush(System.Windows.Media.Colors.Transparent),
                 Margin = new Thickness(16, 0, 0, 0)
             };
-            var Image = new System.Windows.Controls.Image
+            var showImage = new System.Windows.Controls.Image
             {
                 Source = new BitmapImage(new Uri("Images/ic_item_visibility.png", UriKind.Relative)),
                 VerticalAlignment = VerticalAlignment.Center
             };
             var InnerGrid = new Grid();
-            InnerGrid.Children.Add(Image);
+            InnerGrid.Children.Add(showImage);
 
             button.Content = InnerGrid;
             button.Click += additionalButton_Click;
@@ -407,62 +407,62 @@ namespace CustomGridLineEditor
             {
                 Orientation = System.Windows.Controls.Orientation.Vertical
             };
-            var popupTextBlock1 = new System.Windows.Controls.TextBlock()
+            var deleteTextBlock = new System.Windows.Controls.TextBlock()
             {
                 Text = CommonFunction.GetLocalizeResource("Edit_Layer_Delete"),
                 FontSize = 16,
                 Width = 192,
                 Height = 21,
             };
-            var popupButton1 = new System.Windows.Controls.Button()
+            var deleteButton = new System.Windows.Controls.Button()
             {
-                Content = popupTextBlock1,
+                Content = deleteTextBlock,
                 Width = 224,
                 Height = 40,
                 Margin = new Thickness(0, 11, 0, 0),
                 Style = (Style)FindResource("NoFrameBlackButtonStyle")
             };
 
-            var popupTextBlock2 = new System.Windows.Controls.TextBlock()
+            var reproduceTextBlock = new System.Windows.Controls.TextBlock()
             {
                 Text = CommonFunction.GetLocalizeResource("Edit_Layer_Reproduce"),
                 FontSize = 16,
                 Width = 192,
                 Height = 21
             };
-            var popupButton2 = new System.Windows.Controls.Button()
+            var reproduceButton = new System.Windows.Controls.Button()
             {
-                Content = popupTextBlock2,
+                Content = reproduceTextBlock,
                 Width = 224,
                 Height = 40,
                 Margin = new Thickness(0, 4, 0, 0),
                 Style = (Style)FindResource("NoFrameBlackButtonStyle")
             };
 
-            var popupTextBlock3 = new System.Windows.Controls.TextBlock()
+            var replaceTextBlock = new System.Windows.Controls.TextBlock()
             {
                 Text = CommonFunction.GetLocalizeResource("Edit_Layer_Replace"),
                 FontSize = 16,
                 Width = 192,
                 Height = 21
             };
-            var popupButton3 = new System.Windows.Controls.Button()
+            var replaceButton = new System.Windows.Controls.Button()
             {
-                Content = popupTextBlock3,
+                Content = replaceTextBlock,
                 Width = 224,
                 Height = 40,
                 Margin = new Thickness(0, 4, 0, 0),
                 Style = (Style)FindResource("NoFrameBlackButtonStyle")
             };
 
-            popupContent.Children.Add(popupButton1);
+            popupContent.Children.Add(deleteButton);
             if (checkBox != cropCheckBox && checkBox != baseCheckBox)
             {
-                popupContent.Children.Add(popupButton2);
+                popupContent.Children.Add(reproduceButton);
             }
             if (checkBox == baseCheckBox)
             {
-                popupContent.Children.Add(popupButton3);
+                popupContent.Children.Add(replaceButton);
             }
 
             var popupBorder = new Border()
@@ -488,9 +488,9 @@ namespace CustomGridLineEditor
                 AllowsTransparency = true
             };
 
-            popupButton1.Click += (s, a) => { popup.IsOpen = false; onDelete?.Invoke(); };
-            popupButton2.Click += (s, a) => { popup.IsOpen = false; onReproduction?.Invoke(); };
-            popupButton3.Click += (s, a) => { popup.IsOpen = false; onReplace?.Invoke(); };
+            deleteButton.Click += (s, a) => { popup.IsOpen = false; onDelete?.Invoke(); };
+            reproduceButton.Click += (s, a) => { popup.IsOpen = false; onReproduction?.Invoke(); };
+            replaceButton.Click += (s, a) => { popup.IsOpen = false; onReplace?.Invoke(); };
 
             return popup;
         }
