@@ -59,7 +59,7 @@ public class SDKControllerTests : IDisposable
         var result = await UploadResult();
 
         Assert.Equal((uint)SDKController.EnumUploadStatus.ReceiveResult, result.ErrorCode);
-        Assert.Equal((int)CRSDK_APP_TRANSFOMATION_ERRORED_TYPE.DmfFile, result.Param1);
+        Assert.Equal((int)CRSDK_APP_UPLOAD_RESULT_TYPE.Success, result.Param1);
         Sdk.DisconnectFromCamera();
         await Connect();
         Assert.Equal(Path.GetFileNameWithoutExtension(_png), (await ReadNames())[0x12]);
@@ -102,7 +102,7 @@ public class SDKControllerTests : IDisposable
         Assert.Equal(0u, Sdk.UploadCGLFile((int)CrGridLineType.Custom2, _png + ".missing"));
         var result = await UploadResult();
         Assert.Equal((uint)SDKController.EnumUploadStatus.ReceiveResult, result.ErrorCode);
-        Assert.NotEqual((int)CRSDK_APP_TRANSFOMATION_ERRORED_TYPE.DmfFile, result.Param1);
+        Assert.NotEqual((int)CRSDK_APP_UPLOAD_RESULT_TYPE.Success, result.Param1);
 
         // a grid line type the camera does not offer is not taken, and the check names it
         var type = new CrDeviceProperty<byte> { code = CrDevicePropertyCode.GridLineType, valueType = CrDataType.UInt8, currentValue = (byte)CrGridLineType.CrGridLineType_GoldenRatioGrid };

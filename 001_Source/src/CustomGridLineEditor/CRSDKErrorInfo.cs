@@ -1,10 +1,10 @@
 namespace CustomGridLineEditor
 {
     /// <summary>カメラへの転送結果（CrWarningExt_UploadCustomGridLineFile の Param1）</summary>
-    public enum CRSDK_APP_TRANSFOMATION_ERRORED_TYPE
+    public enum CRSDK_APP_UPLOAD_RESULT_TYPE
     {
         /// <summary>グリッドラインファイルとして受け付けられた（転送成功）</summary>
-        DmfFile = 0,
+        Success = 0,
     }
 
     public class CRSDKErrorInfo

@@ -884,7 +884,7 @@ namespace CustomGridLineEditor
                 var result = (CRSDKErrorInfo)e.Result!;
                 if (result.ErrorCode == (uint)SDKController.EnumUploadStatus.ReceiveResult)
                 {
-                    if (result.Param1 != (long)CRSDK_APP_TRANSFOMATION_ERRORED_TYPE.DmfFile)
+                    if (result.Param1 != (long)CRSDK_APP_UPLOAD_RESULT_TYPE.Success)
                     {
                         // カメラへの転送失敗
                         secondMessage = "\n" + CommonFunction.GetLocalizeResource("Export_Error_FailedPCSave_FailedExportCamera");
