@@ -91,12 +91,12 @@ namespace CustomGridLineEditor
         /// <summary>取得するプロパティコードのリスト</summary>
         public static uint[] m_arrayDPCode =
         {
-            1800,
-            1805,
-            2009,
-            594,
-            781,
-            782
+            (uint)CrDevicePropertyCode.FreeSlot1_Status,
+            (uint)CrDevicePropertyCode.FreeSlot3_Status,
+            (uint)CrDevicePropertyCode.Firmware_Version,
+            (uint)CrDevicePropertyCode.GridLineDisplay,
+            (uint)CrDevicePropertyCode.GridLineDisplayPlayback,
+            (uint)CrDevicePropertyCode.GridLineType
         };
 
         /// <summary>処理結果の通知</summary>
