@@ -723,10 +723,9 @@ namespace CustomGridLineEditor
             );
             propList = camera.GetSelectDeviceProperties((uint)m_arrayDPCode.Length, m_arrayDPCode);
 
-            string tmp = "OUT SDK::GetSelectDeviceProperties. count=" + propList.Count.ToString();
             CommonFunction.DebugString(
                 DateTime.Now,
-                tmp
+                "OUT SDK::GetSelectDeviceProperties. count=" + propList.Count.ToString()
             );
 
             lock (m_lockPropList)
