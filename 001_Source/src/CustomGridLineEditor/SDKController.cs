@@ -548,8 +548,8 @@ namespace CustomGridLineEditor
                 Task<CrErrorCode> taskCheckOnWarning = Task.Run(() => TaskConnect_OnWarning());
                 arrayTask.Add(taskCheckOnWarning);
 
-                CrErrorCode ccra = ConnectToCamera();
-                if (ccra != CrErrorCode.CrError_None)
+                CrErrorCode ret_ec = ConnectToCamera();
+                if (ret_ec != CrErrorCode.CrError_None)
                 {
                     ret_enum = EnumConnectResult.ConnectCall_Fail;
                 }
@@ -640,7 +640,7 @@ namespace CustomGridLineEditor
         public async Task DoCGLFileNameListCheck(int timeoutSecond = 0)
         {
             // 通知 CrWarning_RequestDisplayStringList_Success の受け取り待ち
-            bool ret_enum = false;
+            bool retVal = false;
 
             DateTime startTime = DateTime.Now;
             double sumMillisec = 200;
@@ -649,7 +649,7 @@ namespace CustomGridLineEditor
             {
                 sumMillisec = (double)timeoutSecond * 1000;
             }
-            while (!ret_enum)
+            while (!retVal)
             {
                 if (sumMillisec < DateTime.Now.Subtract(startTime).TotalMilliseconds)
                 {
@@ -659,11 +659,11 @@ namespace CustomGridLineEditor
 
                 if (TaskConnect_RequestDisplayStringListSuccess_OnWarning())
                 {
-                    ret_enum = DoGetDisplayStringList();
+                    retVal = DoGetDisplayStringList();
                 }
             }
 
-            m_eventCommon?.Invoke(new CGGCommonEventArgs(CGGCommonEventType.GET_DISPSTRLIST, ret_enum));
+            m_eventCommon?.Invoke(new CGGCommonEventArgs(CGGCommonEventType.GET_DISPSTRLIST, retVal));
         }
 
         /// <summary>
@@ -673,11 +673,11 @@ namespace CustomGridLineEditor
         public async void DoUploadCGLFileResultCheck(int timeoutSecond = 5)
         {
             // 通知 CrWarning_UploadCustomGridLineFile_Result の受け取り待ち
-            bool ret_enum = false;
+            bool retVal = false;
             CRSDKErrorInfo wngInfo = new CRSDKErrorInfo((uint)EnumUploadStatus.WaitingResult, 0, 0, 0);
 
             DateTime startTime = DateTime.Now;
-            while (!ret_enum)
+            while (!retVal)
             {
                 if (timeoutSecond * 1000 < DateTime.Now.Subtract(startTime).TotalMilliseconds)
                 {
@@ -693,7 +693,7 @@ namespace CustomGridLineEditor
                 {
                     wngInfo.ErrorCode = (uint)EnumUploadStatus.ReceiveResult;
                     wngInfo.Param1 = wngCommandInfo.Param1;
-                    ret_enum = true;
+                    retVal = true;
                     break;
                 }
             }
@@ -1015,7 +1015,7 @@ namespace CustomGridLineEditor
         /// </summary>
         private bool TaskConnect_RequestDisplayStringListSuccess_OnWarning()
         {
-            bool ret_enum = false;
+            bool retVal = false;
 
             try
             {
@@ -1037,7 +1037,7 @@ namespace CustomGridLineEditor
                 //Ignore
             }
 
-            return ret_enum;
+            return retVal;
         }
 
         /// <summary>
