@@ -29,13 +29,13 @@ namespace CustomGridLineEditor
         {
             InitializeComponent();
 
-            m_optCustom.Add(1, new CustomRadioComponent(0, optGridLine0, lblGridLine0, lblGridLineFileName0));
-            m_optCustom.Add(2, new CustomRadioComponent(1, optGridLine1, lblGridLine1, lblGridLineFileName1));
-            m_optCustom.Add(3, new CustomRadioComponent(2, optGridLine2, lblGridLine2, lblGridLineFileName2));
-            m_optCustom.Add(17, new CustomRadioComponent(3, optGridLine3, lblGridLine3, lblGridLineFileName3));
-            m_optCustom.Add(18, new CustomRadioComponent(4, optGridLine4, lblGridLine4, lblGridLineFileName4));
-            m_optCustom.Add(19, new CustomRadioComponent(5, optGridLine5, lblGridLine5, lblGridLineFileName5));
-            m_optCustom.Add(20, new CustomRadioComponent(6, optGridLine6, lblGridLine6, lblGridLineFileName6));
+            m_optCustom.Add((long)CrGridLineType.RuleOfThirds, new CustomRadioComponent(0, optGridLine0, lblGridLine0, lblGridLineFileName0));
+            m_optCustom.Add((long)CrGridLineType.Square, new CustomRadioComponent(1, optGridLine1, lblGridLine1, lblGridLineFileName1));
+            m_optCustom.Add((long)CrGridLineType.DiagonalAndSquare, new CustomRadioComponent(2, optGridLine2, lblGridLine2, lblGridLineFileName2));
+            m_optCustom.Add((long)CrGridLineType.Custom1, new CustomRadioComponent(3, optGridLine3, lblGridLine3, lblGridLineFileName3));
+            m_optCustom.Add((long)CrGridLineType.Custom2, new CustomRadioComponent(4, optGridLine4, lblGridLine4, lblGridLineFileName4));
+            m_optCustom.Add((long)CrGridLineType.Custom3, new CustomRadioComponent(5, optGridLine5, lblGridLine5, lblGridLineFileName5));
+            m_optCustom.Add((long)CrGridLineType.Custom4, new CustomRadioComponent(6, optGridLine6, lblGridLine6, lblGridLineFileName6));
 
             ReflectComponentDisable(false); // windowがロードされた段階では機能できないようにしていく
         }
@@ -136,8 +136,8 @@ namespace CustomGridLineEditor
                     {
                         foreach (KeyValuePair<long, CustomRadioComponent> componment in m_optCustom)
                         {
-                            if ((17 <= componment.Key
-                                && componment.Key <= 20)
+                            if (((long)CrGridLineType.Custom1 <= componment.Key
+                                && componment.Key <= (long)CrGridLineType.Custom4)
                                 && (componment.Key == (long)kvp.Key))
                             {
                                 if ((null == componment.Value)
@@ -246,7 +246,7 @@ namespace CustomGridLineEditor
         private void ConnectResultEvent(WorkResultArgs e)
         {
             SDKController.EnumConnectResult connectResult = (SDKController.EnumConnectResult)e.Result;
-            if (0 == (int)connectResult)
+            if (SDKController.EnumConnectResult.OK == connectResult)
             {
                 // チェック処理
                 var Firmware = SDKController.Instance.GetDeviceProperty(CrDevicePropertyCode.Firmware_Version);
@@ -290,7 +290,7 @@ namespace CustomGridLineEditor
             }
 
             // connect失敗時処理
-            if (0 < (int)connectResult && (int)connectResult <= 8)
+            if (SDKController.EnumConnectResult.OK < connectResult && connectResult <= SDKController.EnumConnectResult.AlreadyConnected)
             {
                 string error_title = CommonFunction.GetLocalizeResource("Common_General_AppTitle");
                 string error_description = CommonFunction.GetLocalizeResource("Common_Error_FailedConnect_Title");
