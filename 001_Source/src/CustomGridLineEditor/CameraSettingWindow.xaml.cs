@@ -95,7 +95,7 @@ namespace CustomGridLineEditor
 
                 var Host_Auto_Deactivate = SDKController.Instance.GetDeviceProperty(CrDevicePropertyCode.GridLineDisplay);
                 if (Host_Auto_Deactivate != null
-                    && CrPropertyEnableFlag.Enable == (CrPropertyEnableFlag)Host_Auto_Deactivate.enableFlag)
+                    && CrPropertyEnableFlag.Enable == Host_Auto_Deactivate.enableFlag)
                 {
                     gridLineDisplayOnOff.IsEnabled = true;
                     if (CrGridLineDisplay.ON == (CrGridLineDisplay)Host_Auto_Deactivate.currentValue)
@@ -110,7 +110,7 @@ namespace CustomGridLineEditor
 
                 var edTrigger = SDKController.Instance.GetDeviceProperty(CrDevicePropertyCode.GridLineDisplayPlayback);
                 if (edTrigger != null
-                    && CrPropertyEnableFlag.Enable == (CrPropertyEnableFlag)edTrigger.enableFlag)
+                    && CrPropertyEnableFlag.Enable == edTrigger.enableFlag)
                 {
                     gridLineDisplayPlayOnOff.IsEnabled = true;
                     if (CrGridLineDisplay.ON == (CrGridLineDisplay)edTrigger.currentValue)
@@ -153,7 +153,7 @@ namespace CustomGridLineEditor
                 }
                 var si_DispLines_Settingls = SDKController.Instance.GetDeviceProperty(CrDevicePropertyCode.GridLineType);
                 if (null != si_DispLines_Settingls
-                    && CrPropertyEnableFlag.Enable == (CrPropertyEnableFlag)si_DispLines_Settingls.enableFlag)
+                    && CrPropertyEnableFlag.Enable == si_DispLines_Settingls.enableFlag)
                 {
                     // 有効なIDのラジオボタンのみ選択できるようにする
                     foreach (object val in si_DispLines_Settingls.values)
@@ -566,7 +566,7 @@ namespace CustomGridLineEditor
 
             var Host_Auto_Deactivate = SDKController.Instance.GetDeviceProperty(CrDevicePropertyCode.GridLineDisplay);
             if (Host_Auto_Deactivate != null
-                && CrPropertyEnableFlag.Enable != (CrPropertyEnableFlag)Host_Auto_Deactivate.enableFlag)
+                && CrPropertyEnableFlag.Enable != Host_Auto_Deactivate.enableFlag)
             {
                 string descript = CommonFunction.GetLocalizeResource("Common_Error_FailedCameraSetup");
                 SimpleNotifyWindow win = new SimpleNotifyWindow(this, title, descript);
