@@ -93,12 +93,12 @@ namespace CustomGridLineEditor
 
                 SDKController.Instance.StartBackgroundTask();
 
-                var Host_Auto_Deactivate = SDKController.Instance.GetDeviceProperty(CrDevicePropertyCode.GridLineDisplay);
-                if (Host_Auto_Deactivate != null
-                    && CrPropertyEnableFlag.Enable == Host_Auto_Deactivate.enableFlag)
+                var gridLineDisplay = SDKController.Instance.GetDeviceProperty(CrDevicePropertyCode.GridLineDisplay);
+                if (gridLineDisplay != null
+                    && CrPropertyEnableFlag.Enable == gridLineDisplay.enableFlag)
                 {
                     gridLineDisplayOnOff.IsEnabled = true;
-                    if (CrGridLineDisplay.ON == (CrGridLineDisplay)Host_Auto_Deactivate.currentValue)
+                    if (CrGridLineDisplay.ON == (CrGridLineDisplay)gridLineDisplay.currentValue)
                     {
                         gridLineDisplayOnOff.IsChecked = true;
                     }
@@ -108,12 +108,12 @@ namespace CustomGridLineEditor
                     }
                 }
 
-                var edTrigger = SDKController.Instance.GetDeviceProperty(CrDevicePropertyCode.GridLineDisplayPlayback);
-                if (edTrigger != null
-                    && CrPropertyEnableFlag.Enable == edTrigger.enableFlag)
+                var gridLineDisplayPlayback = SDKController.Instance.GetDeviceProperty(CrDevicePropertyCode.GridLineDisplayPlayback);
+                if (gridLineDisplayPlayback != null
+                    && CrPropertyEnableFlag.Enable == gridLineDisplayPlayback.enableFlag)
                 {
                     gridLineDisplayPlayOnOff.IsEnabled = true;
-                    if (CrGridLineDisplay.ON == (CrGridLineDisplay)edTrigger.currentValue)
+                    if (CrGridLineDisplay.ON == (CrGridLineDisplay)gridLineDisplayPlayback.currentValue)
                     {
                         gridLineDisplayPlayOnOff.IsChecked = true;
                     }
@@ -564,9 +564,9 @@ namespace CustomGridLineEditor
                 return;
             }
 
-            var Host_Auto_Deactivate = SDKController.Instance.GetDeviceProperty(CrDevicePropertyCode.GridLineDisplay);
-            if (Host_Auto_Deactivate != null
-                && CrPropertyEnableFlag.Enable != Host_Auto_Deactivate.enableFlag)
+            var gridLineDisplay = SDKController.Instance.GetDeviceProperty(CrDevicePropertyCode.GridLineDisplay);
+            if (gridLineDisplay != null
+                && CrPropertyEnableFlag.Enable != gridLineDisplay.enableFlag)
             {
                 string descript = CommonFunction.GetLocalizeResource("Common_Error_FailedCameraSetup");
                 SimpleNotifyWindow win = new SimpleNotifyWindow(this, title, descript);
@@ -574,12 +574,12 @@ namespace CustomGridLineEditor
                 return;
             }
 
-            CrGridLineDisplay Host_Auto_Deactivate_Property = CrGridLineDisplay.OFF;
+            CrGridLineDisplay gridLineDisplay_Property = CrGridLineDisplay.OFF;
             CrGridLineDisplay si_LineDisp_Property = CrGridLineDisplay.OFF;
 
             if ((bool)gridLineDisplayOnOff.IsChecked)
             {
-                Host_Auto_Deactivate_Property = CrGridLineDisplay.ON;
+                gridLineDisplay_Property = CrGridLineDisplay.ON;
             }
 
             if ((bool)gridLineDisplayPlayOnOff.IsChecked)
@@ -587,17 +587,17 @@ namespace CustomGridLineEditor
                 si_LineDisp_Property = CrGridLineDisplay.ON;
             }
 
-            CrDeviceProperty<byte> Host_Auto_Deactivate_DP = new CrDeviceProperty<byte>();
-            Host_Auto_Deactivate_DP.code = CrDevicePropertyCode.GridLineDisplay;
-            Host_Auto_Deactivate_DP.valueType = CrDataType.UInt8;
-            Host_Auto_Deactivate_DP.currentValue = (byte)Host_Auto_Deactivate_Property;
+            CrDeviceProperty<byte> gridLineDisplay_DP = new CrDeviceProperty<byte>();
+            gridLineDisplay_DP.code = CrDevicePropertyCode.GridLineDisplay;
+            gridLineDisplay_DP.valueType = CrDataType.UInt8;
+            gridLineDisplay_DP.currentValue = (byte)gridLineDisplay_Property;
 
             CrDeviceProperty<byte> si_LineDisp_DP = new CrDeviceProperty<byte>();
             si_LineDisp_DP.code = CrDevicePropertyCode.GridLineDisplayPlayback;
             si_LineDisp_DP.valueType = CrDataType.UInt8;
             si_LineDisp_DP.currentValue = (byte)si_LineDisp_Property;
 
-            SDKController.Instance.SetDeviceProperty(Host_Auto_Deactivate_DP);
+            SDKController.Instance.SetDeviceProperty(gridLineDisplay_DP);
             SDKController.Instance.SetDeviceProperty(si_LineDisp_DP);
 
             CrDeviceProperty<byte> si_DispLines_SettingDP = new CrDeviceProperty<byte>();
@@ -615,7 +615,7 @@ namespace CustomGridLineEditor
             }
 
             List<CrDeviceProperty<byte>> checkData = new List<CrDeviceProperty<byte>>();
-            checkData.Add(Host_Auto_Deactivate_DP);
+            checkData.Add(gridLineDisplay_DP);
             checkData.Add(si_LineDisp_DP);
             checkData.Add(si_DispLines_SettingDP);
 
