@@ -59,7 +59,7 @@ namespace CustomGridLineEditor
             var hwnd = new WindowInteropHelper(this).Handle;
             var value = GetWindowLong(hwnd, GWL_STYLE);
 
-            SetWindowLong(hwnd, GWL_STYLE, (int)(value & ~WS_SYSMENU));
+            SetWindowLong(hwnd, GWL_STYLE, value & ~WS_SYSMENU);
         }
 
         private void btnPrimary_Click(object sender, RoutedEventArgs e)
