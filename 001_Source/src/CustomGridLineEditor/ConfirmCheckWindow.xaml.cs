@@ -78,7 +78,7 @@ namespace CustomGridLineEditor
                 }
                 else
                 {
-                    m_event.Invoke(new ConfirmCheckEventArgs(ConfirmResultValue.YES, isCheck));
+                    m_event.Invoke(new ConfirmCheckEventArgs(ConfirmResultValue.OK, isCheck));
                 }
             }
 
