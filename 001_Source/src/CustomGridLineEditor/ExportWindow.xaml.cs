@@ -340,10 +340,10 @@ namespace CustomGridLineEditor
                 return (message, isCameraExportDone);
             }
 
-            var sumPropNode = SDKController.Instance.GetDeviceProperty(VALRIREX.CrDevicePropertyCode.FreeSlot1_Status);
+            var slot1PropNode = SDKController.Instance.GetDeviceProperty(VALRIREX.CrDevicePropertyCode.FreeSlot1_Status);
             var sdPropNode = SDKController.Instance.GetDeviceProperty(VALRIREX.CrDevicePropertyCode.FreeSlot3_Status);
             IEnumerable<VALRIREX.CrDeviceProperty<object>?> propList = from slot in
-                new List<VALRIREX.CrDeviceProperty<object>?> { sumPropNode, sdPropNode }
+                new List<VALRIREX.CrDeviceProperty<object>?> { slot1PropNode, sdPropNode }
                                                                      where slot != null
                                                                      select slot;
             if (propList.Count() == 0)
