@@ -7,7 +7,7 @@ using Xunit;
 
 namespace CustomGridLineEditor.Tests;
 
-/// <summary>Job 13: the crop frame is saved in a cuST chunk of the exported PNG.</summary>
+/// <summary>The crop frame is saved in a cuST chunk of the exported PNG.</summary>
 public class CropLineWriterTests : IDisposable
 {
     private readonly string _path = Path.Combine(Path.GetTempPath(), $"cgl-{Guid.NewGuid():N}.png");

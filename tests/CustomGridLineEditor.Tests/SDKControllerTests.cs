@@ -8,7 +8,7 @@ namespace CustomGridLineEditor.Tests;
 public class CameraCollection { }
 
 /// <summary>
-/// Jobs 3 (camera settings) and 14 (upload to the camera) through SDKController, as the windows call it,
+/// Camera settings and upload to the camera through SDKController, as the windows call it,
 /// against the stand-in camera of stubs/Cr_Core. SDKController is one shared instance: one collection.
 /// </summary>
 [Collection("camera")]
