@@ -29,13 +29,13 @@ namespace CustomGridLineEditor
         {
             InitializeComponent();
 
-            m_optCustom.Add(1, new CustomRadioComponent(0, optGridLine0, lblGridLine0, lblGridLineFileName0));
-            m_optCustom.Add(2, new CustomRadioComponent(1, optGridLine1, lblGridLine1, lblGridLineFileName1));
-            m_optCustom.Add(3, new CustomRadioComponent(2, optGridLine2, lblGridLine2, lblGridLineFileName2));
-            m_optCustom.Add(17, new CustomRadioComponent(3, optGridLine3, lblGridLine3, lblGridLineFileName3));
-            m_optCustom.Add(18, new CustomRadioComponent(4, optGridLine4, lblGridLine4, lblGridLineFileName4));
-            m_optCustom.Add(19, new CustomRadioComponent(5, optGridLine5, lblGridLine5, lblGridLineFileName5));
-            m_optCustom.Add(20, new CustomRadioComponent(6, optGridLine6, lblGridLine6, lblGridLineFileName6));
+            m_optCustom.Add((long)CrGridLineType.RuleOfThirds, new CustomRadioComponent(0, optGridLine0, lblGridLine0, lblGridLineFileName0));
+            m_optCustom.Add((long)CrGridLineType.Square, new CustomRadioComponent(1, optGridLine1, lblGridLine1, lblGridLineFileName1));
+            m_optCustom.Add((long)CrGridLineType.DiagonalAndSquare, new CustomRadioComponent(2, optGridLine2, lblGridLine2, lblGridLineFileName2));
+            m_optCustom.Add((long)CrGridLineType.Custom1, new CustomRadioComponent(3, optGridLine3, lblGridLine3, lblGridLineFileName3));
+            m_optCustom.Add((long)CrGridLineType.Custom2, new CustomRadioComponent(4, optGridLine4, lblGridLine4, lblGridLineFileName4));
+            m_optCustom.Add((long)CrGridLineType.Custom3, new CustomRadioComponent(5, optGridLine5, lblGridLine5, lblGridLineFileName5));
+            m_optCustom.Add((long)CrGridLineType.Custom4, new CustomRadioComponent(6, optGridLine6, lblGridLine6, lblGridLineFileName6));
 
             ReflectComponentDisable(false); // windowがロードされた段階では機能できないようにしていく
         }
@@ -93,12 +93,12 @@ namespace CustomGridLineEditor
 
                 SDKController.Instance.StartBackgroundTask();
 
-                var Host_Auto_Deactivate = SDKController.Instance.GetDeviceProperty(CrDevicePropertyCode.GridLineDisplay);
-                if (Host_Auto_Deactivate != null
-                    && CrPropertyEnableFlag.Enable == (CrPropertyEnableFlag)Host_Auto_Deactivate.enableFlag)
+                var gridLineDisplay = SDKController.Instance.GetDeviceProperty(CrDevicePropertyCode.GridLineDisplay);
+                if (gridLineDisplay != null
+                    && CrPropertyEnableFlag.Enable == gridLineDisplay.enableFlag)
                 {
                     gridLineDisplayOnOff.IsEnabled = true;
-                    if (CrGridLineDisplay.ON == (CrGridLineDisplay)Host_Auto_Deactivate.currentValue)
+                    if (CrGridLineDisplay.ON == (CrGridLineDisplay)gridLineDisplay.currentValue)
                     {
                         gridLineDisplayOnOff.IsChecked = true;
                     }
@@ -108,12 +108,12 @@ namespace CustomGridLineEditor
                     }
                 }
 
-                var edTrigger = SDKController.Instance.GetDeviceProperty(CrDevicePropertyCode.GridLineDisplayPlayback);
-                if (edTrigger != null
-                    && CrPropertyEnableFlag.Enable == (CrPropertyEnableFlag)edTrigger.enableFlag)
+                var gridLineDisplayPlayback = SDKController.Instance.GetDeviceProperty(CrDevicePropertyCode.GridLineDisplayPlayback);
+                if (gridLineDisplayPlayback != null
+                    && CrPropertyEnableFlag.Enable == gridLineDisplayPlayback.enableFlag)
                 {
                     gridLineDisplayPlayOnOff.IsEnabled = true;
-                    if (CrGridLineDisplay.ON == (CrGridLineDisplay)edTrigger.currentValue)
+                    if (CrGridLineDisplay.ON == (CrGridLineDisplay)gridLineDisplayPlayback.currentValue)
                     {
                         gridLineDisplayPlayOnOff.IsChecked = true;
                     }
@@ -136,8 +136,8 @@ namespace CustomGridLineEditor
                     {
                         foreach (KeyValuePair<long, CustomRadioComponent> componment in m_optCustom)
                         {
-                            if ((17 <= componment.Key
-                                && componment.Key <= 20)
+                            if (((long)CrGridLineType.Custom1 <= componment.Key
+                                && componment.Key <= (long)CrGridLineType.Custom4)
                                 && (componment.Key == (long)kvp.Key))
                             {
                                 if ((null == componment.Value)
@@ -153,7 +153,7 @@ namespace CustomGridLineEditor
                 }
                 var si_DispLines_Settingls = SDKController.Instance.GetDeviceProperty(CrDevicePropertyCode.GridLineType);
                 if (null != si_DispLines_Settingls
-                    && CrPropertyEnableFlag.Enable == (CrPropertyEnableFlag)si_DispLines_Settingls.enableFlag)
+                    && CrPropertyEnableFlag.Enable == si_DispLines_Settingls.enableFlag)
                 {
                     // 有効なIDのラジオボタンのみ選択できるようにする
                     foreach (object val in si_DispLines_Settingls.values)
@@ -246,7 +246,7 @@ namespace CustomGridLineEditor
         private void ConnectResultEvent(WorkResultArgs e)
         {
             SDKController.EnumConnectResult connectResult = (SDKController.EnumConnectResult)e.Result;
-            if (0 == (int)connectResult)
+            if (SDKController.EnumConnectResult.OK == connectResult)
             {
                 // チェック処理
                 var Firmware = SDKController.Instance.GetDeviceProperty(CrDevicePropertyCode.Firmware_Version);
@@ -290,7 +290,7 @@ namespace CustomGridLineEditor
             }
 
             // connect失敗時処理
-            if (0 < (int)connectResult && (int)connectResult <= 8)
+            if (SDKController.EnumConnectResult.OK < connectResult && connectResult <= SDKController.EnumConnectResult.AlreadyConnected)
             {
                 string error_title = CommonFunction.GetLocalizeResource("Common_General_AppTitle");
                 string error_description = CommonFunction.GetLocalizeResource("Common_Error_FailedConnect_Title");
@@ -564,9 +564,9 @@ namespace CustomGridLineEditor
                 return;
             }
 
-            var Host_Auto_Deactivate = SDKController.Instance.GetDeviceProperty(CrDevicePropertyCode.GridLineDisplay);
-            if (Host_Auto_Deactivate != null
-                && CrPropertyEnableFlag.Enable != (CrPropertyEnableFlag)Host_Auto_Deactivate.enableFlag)
+            var gridLineDisplay = SDKController.Instance.GetDeviceProperty(CrDevicePropertyCode.GridLineDisplay);
+            if (gridLineDisplay != null
+                && CrPropertyEnableFlag.Enable != gridLineDisplay.enableFlag)
             {
                 string descript = CommonFunction.GetLocalizeResource("Common_Error_FailedCameraSetup");
                 SimpleNotifyWindow win = new SimpleNotifyWindow(this, title, descript);
@@ -574,12 +574,12 @@ namespace CustomGridLineEditor
                 return;
             }
 
-            CrGridLineDisplay Host_Auto_Deactivate_Property = CrGridLineDisplay.OFF;
+            CrGridLineDisplay gridLineDisplay_Property = CrGridLineDisplay.OFF;
             CrGridLineDisplay si_LineDisp_Property = CrGridLineDisplay.OFF;
 
             if ((bool)gridLineDisplayOnOff.IsChecked)
             {
-                Host_Auto_Deactivate_Property = CrGridLineDisplay.ON;
+                gridLineDisplay_Property = CrGridLineDisplay.ON;
             }
 
             if ((bool)gridLineDisplayPlayOnOff.IsChecked)
@@ -587,17 +587,17 @@ namespace CustomGridLineEditor
                 si_LineDisp_Property = CrGridLineDisplay.ON;
             }
 
-            CrDeviceProperty<byte> Host_Auto_Deactivate_DP = new CrDeviceProperty<byte>();
-            Host_Auto_Deactivate_DP.code = CrDevicePropertyCode.GridLineDisplay;
-            Host_Auto_Deactivate_DP.valueType = CrDataType.UInt8;
-            Host_Auto_Deactivate_DP.currentValue = (byte)Host_Auto_Deactivate_Property;
+            CrDeviceProperty<byte> gridLineDisplay_DP = new CrDeviceProperty<byte>();
+            gridLineDisplay_DP.code = CrDevicePropertyCode.GridLineDisplay;
+            gridLineDisplay_DP.valueType = CrDataType.UInt8;
+            gridLineDisplay_DP.currentValue = (byte)gridLineDisplay_Property;
 
             CrDeviceProperty<byte> si_LineDisp_DP = new CrDeviceProperty<byte>();
             si_LineDisp_DP.code = CrDevicePropertyCode.GridLineDisplayPlayback;
             si_LineDisp_DP.valueType = CrDataType.UInt8;
             si_LineDisp_DP.currentValue = (byte)si_LineDisp_Property;
 
-            SDKController.Instance.SetDeviceProperty(Host_Auto_Deactivate_DP);
+            SDKController.Instance.SetDeviceProperty(gridLineDisplay_DP);
             SDKController.Instance.SetDeviceProperty(si_LineDisp_DP);
 
             CrDeviceProperty<byte> si_DispLines_SettingDP = new CrDeviceProperty<byte>();
@@ -615,7 +615,7 @@ namespace CustomGridLineEditor
             }
 
             List<CrDeviceProperty<byte>> checkData = new List<CrDeviceProperty<byte>>();
-            checkData.Add(Host_Auto_Deactivate_DP);
+            checkData.Add(gridLineDisplay_DP);
             checkData.Add(si_LineDisp_DP);
             checkData.Add(si_DispLines_SettingDP);
 

@@ -340,10 +340,10 @@ namespace CustomGridLineEditor
                 return (message, isCameraExportDone);
             }
 
-            var sumPropNode = SDKController.Instance.GetDeviceProperty(VALRIREX.CrDevicePropertyCode.FreeSlot1_Status);
+            var slot1PropNode = SDKController.Instance.GetDeviceProperty(VALRIREX.CrDevicePropertyCode.FreeSlot1_Status);
             var sdPropNode = SDKController.Instance.GetDeviceProperty(VALRIREX.CrDevicePropertyCode.FreeSlot3_Status);
             IEnumerable<VALRIREX.CrDeviceProperty<object>?> propList = from slot in
-                new List<VALRIREX.CrDeviceProperty<object>?> { sumPropNode, sdPropNode }
+                new List<VALRIREX.CrDeviceProperty<object>?> { slot1PropNode, sdPropNode }
                                                                      where slot != null
                                                                      select slot;
             if (propList.Count() == 0)
@@ -884,7 +884,7 @@ namespace CustomGridLineEditor
                 var result = (CRSDKErrorInfo)e.Result!;
                 if (result.ErrorCode == (uint)SDKController.EnumUploadStatus.ReceiveResult)
                 {
-                    if (result.Param1 != (long)CRSDK_APP_TRANSFOMATION_ERRORED_TYPE.DmfFile)
+                    if (result.Param1 != (long)CRSDK_APP_UPLOAD_RESULT_TYPE.Success)
                     {
                         // カメラへの転送失敗
                         secondMessage = "\n" + CommonFunction.GetLocalizeResource("Export_Error_FailedPCSave_FailedExportCamera");
