@@ -390,7 +390,7 @@ namespace CustomGridLineEditor.EditItems
 
         public override bool IsDraggingToResize()
         {
-            return 2 <= (int)_dragMode && (int)_dragMode <= 5;
+            return DragMode.LeftTop <= _dragMode && _dragMode <= DragMode.RightBottom;
         }
         
         public override EditItem CloneRaw()

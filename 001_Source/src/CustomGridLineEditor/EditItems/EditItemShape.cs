@@ -674,7 +674,7 @@ public class EditItemShape : EditItem
     // ドラッグして範囲を調整する際にtrueにする
     public override bool IsDraggingToResize()
     {
-        return 2 <= (int)_dragMode && (int)_dragMode <= 5;
+        return DragMode.LeftTop <= _dragMode && _dragMode <= DragMode.RightBottom;
     }
 
     // Undo/Redo用の、コピー
