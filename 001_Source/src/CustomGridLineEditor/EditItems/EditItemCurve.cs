@@ -587,7 +587,7 @@ namespace CustomGridLineEditor.EditItems
             }
 
             double left = _curve.Points.Min(p => p.X);
-            double a = pLineRect.Width;
+            double oldWidth = pLineRect.Width;
             if (newW < (int)_curve.StrokeThickness)
             {
                 newW = (int)_curve.StrokeThickness;
@@ -605,7 +605,7 @@ namespace CustomGridLineEditor.EditItems
                 double clampedNewHeight = Math.Clamp(newHeight, _curve.StrokeThickness, maxHeight);
                 newW = (int)Math.Round(clampedNewHeight * originalAspectRatio);
 
-                var widthRatio = newW / a;
+                var widthRatio = newW / oldWidth;
                 var heightRatio = clampedNewHeight / pLineRect.Height;
                 double top = _curve.Points.Min(p => p.Y);
                 for (var i = 0; i < _curve.Points.Count; i++)
@@ -618,7 +618,7 @@ namespace CustomGridLineEditor.EditItems
             }
             else
             {
-                var ratio = newW / a;
+                var ratio = newW / oldWidth;
 
                 for (var i = 0; i < _curve.Points.Count; i++)
                 {
@@ -649,7 +649,7 @@ namespace CustomGridLineEditor.EditItems
             }
 
             double top = _curve.Points.Min(p => p.Y);
-            double a = pLineRect.Height;
+            double oldHeight = pLineRect.Height;
             if (newH < (int)_curve.StrokeThickness)
             {
                 newH = (int)_curve.StrokeThickness;
@@ -668,7 +668,7 @@ namespace CustomGridLineEditor.EditItems
                 newH = (int)Math.Round(clampedNewWidth / originalAspectRatio);
 
                 var widthRatio = clampedNewWidth / pLineRect.Width;
-                var heightRatio = newH / a;
+                var heightRatio = newH / oldHeight;
                 double left = _curve.Points.Min(p => p.X);
                 for (var i = 0; i < _curve.Points.Count; i++)
                 {
@@ -680,7 +680,7 @@ namespace CustomGridLineEditor.EditItems
             }
             else
             {
-                var ratio = newH / a;
+                var ratio = newH / oldHeight;
 
                 for (var i = 0; i < _curve.Points.Count; i++)
                 {
