@@ -387,8 +387,8 @@ namespace CustomGridLineEditor.EditItems
                     clampNewHeight = newHeight;
                 }
 
-                var width = Math.Max(_curve.StrokeThickness, clampNewWidth) / originalAspectRatio;
-                var height = Math.Max(_curve.StrokeThickness, clampNewHeight) * originalAspectRatio;
+                var heightForWidth = Math.Max(_curve.StrokeThickness, clampNewWidth) / originalAspectRatio;
+                var widthForHeight = Math.Max(_curve.StrokeThickness, clampNewHeight) * originalAspectRatio;
                 if (isWidthOver || isHeightOver)
                 {
                     double calcNewWidth = newWidth;
@@ -407,14 +407,14 @@ namespace CustomGridLineEditor.EditItems
 
                     if (isWidthOver && isHeightOver)
                     {
-                        if (width <= Math.Max(_curve.StrokeThickness, clampNewHeight))
+                        if (heightForWidth <= Math.Max(_curve.StrokeThickness, clampNewHeight))
                         {
                             calcNewWidth = Math.Max(_curve.StrokeThickness, clampNewWidth);
-                            calcNewHeight = width;
+                            calcNewHeight = heightForWidth;
                         }
                         else
                         {
-                            calcNewWidth = height;
+                            calcNewWidth = widthForHeight;
                             calcNewHeight = Math.Max(_curve.StrokeThickness, clampNewHeight);
                         }
                     }
