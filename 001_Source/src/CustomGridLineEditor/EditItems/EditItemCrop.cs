@@ -128,8 +128,8 @@ namespace CustomGridLineEditor.EditItems
 
             double left;
             double top;
-            double w;
-            double h;
+            double mouseX;
+            double mouseY;
             DragMode dragModeNow;
 
             double rectW;
@@ -152,38 +152,38 @@ namespace CustomGridLineEditor.EditItems
             if (currentPosition.X >= _fixedPoint.X && currentPosition.Y >= _fixedPoint.Y)
             {
                 dragModeNow = DragMode.RightBottom;
-                w = currentPosition.X;
-                h = currentPosition.Y;
+                mouseX = currentPosition.X;
+                mouseY = currentPosition.Y;
                 left = _fixedPoint.X;
                 top = _fixedPoint.Y;
             }
             else if (currentPosition.X >= _fixedPoint.X && currentPosition.Y < _fixedPoint.Y)
             {
                 dragModeNow = DragMode.RightTop;
-                w = currentPosition.X;
-                h = currentPosition.Y;
+                mouseX = currentPosition.X;
+                mouseY = currentPosition.Y;
                 left = _fixedPoint.X;
-                top = h;
+                top = mouseY;
             }
             else if (currentPosition.X < _fixedPoint.X && currentPosition.Y >= _fixedPoint.Y)
             {
                 dragModeNow = DragMode.LeftBottom;
-                w = currentPosition.X;
-                h = currentPosition.Y;
-                left = w;
+                mouseX = currentPosition.X;
+                mouseY = currentPosition.Y;
+                left = mouseX;
                 top = _fixedPoint.Y;
             }
             else
             {
                 dragModeNow = DragMode.LeftTop;
-                w = currentPosition.X;
-                h = currentPosition.Y;
-                left = w;
-                top = h;
+                mouseX = currentPosition.X;
+                mouseY = currentPosition.Y;
+                left = mouseX;
+                top = mouseY;
             }
 
-            rectW = Math.Abs(w - _fixedPoint.X);
-            rectH = Math.Abs(h - _fixedPoint.Y);
+            rectW = Math.Abs(mouseX - _fixedPoint.X);
+            rectH = Math.Abs(mouseY - _fixedPoint.Y);
 
             if (isKeepAspect)
             {
