@@ -18,12 +18,12 @@ namespace CustomGridLineEditor.EditItems
         private double _originalLineY1;
         private double _originalLineX2;
         private double _originalLineY2;
-        private Point _tmpInitPoint;
+        private Point _fixedEndPoint;
 
         public EditItemLine(Canvas canvas, Point initPoint, Line line, bool isNew = true) : base(canvas, initPoint, isNew)
         {
             _line = line;
-            _tmpInitPoint = new Point(0, 0);
+            _fixedEndPoint = new Point(0, 0);
         }
 
         public override UIElement Element => _line;
@@ -101,19 +101,19 @@ namespace CustomGridLineEditor.EditItems
             if (IsClicked(clickPosition, new Point(_line.X2, _line.Y2), 10))
             {
                 _dragMode = DragMode.End;
-                _tmpInitPoint.X = _line.X1;
-                _tmpInitPoint.Y = _line.Y1;
+                _fixedEndPoint.X = _line.X1;
+                _fixedEndPoint.Y = _line.Y1;
             }
             else if (IsClicked(clickPosition, new Point(_line.X1, _line.Y1), 10))
             {
                 _dragMode = DragMode.Start;
-                _tmpInitPoint.X = _line.X2;
-                _tmpInitPoint.Y = _line.Y2;
+                _fixedEndPoint.X = _line.X2;
+                _fixedEndPoint.Y = _line.Y2;
             }
             else
             {
                 _dragMode = DragMode.None;
-                _tmpInitPoint = new Point(0, 0);
+                _fixedEndPoint = new Point(0, 0);
             }
         }
 
@@ -149,8 +149,8 @@ namespace CustomGridLineEditor.EditItems
 
             if (_dragMode.IsLineEnd())
             {
-                _line.X1 = _tmpInitPoint.X;
-                _line.Y1 = _tmpInitPoint.Y;
+                _line.X1 = _fixedEndPoint.X;
+                _line.Y1 = _fixedEndPoint.Y;
                 if (isKeepAspect)
                 {
                     if (Math.Abs(startEndDeltaAbsX) > Math.Abs(startEndDeltaAbsY))
@@ -172,8 +172,8 @@ namespace CustomGridLineEditor.EditItems
             }
             else if (_dragMode.IsLineStart())
             {
-                _line.X2 = _tmpInitPoint.X;
-                _line.Y2 = _tmpInitPoint.Y;
+                _line.X2 = _fixedEndPoint.X;
+                _line.Y2 = _fixedEndPoint.Y;
 
                 if (isKeepAspect)
                 {
