@@ -115,24 +115,24 @@ public class EditItemShape : EditItem
     {
         if(!(_shape is Rectangle || _shape is System.Windows.Shapes.Ellipse)) return null;
 
-        System.Windows.Shapes.Shape ellipse = null;
+        System.Windows.Shapes.Shape copyShape = null;
 
         // コピー元の型に応じて、コピー処理を行う
         if(_shape is Rectangle rect)
         {
-            ellipse = CopyElement.Element(rect); // Elementメソッドを使用してRectangleをコピー
+            copyShape = CopyElement.Element(rect); // Elementメソッドを使用してRectangleをコピー
         }
-        else if(_shape is System.Windows.Shapes.Ellipse elll)
+        else if(_shape is System.Windows.Shapes.Ellipse ellipse)
         {
-            ellipse = CopyElement.Element(elll); // Elementメソッドを使用してEllipseをコピー
+            copyShape = CopyElement.Element(ellipse); // Elementメソッドを使用してEllipseをコピー
         }
 
-        if(ellipse == null) return null;
+        if(copyShape == null) return null;
 
-        Canvas.SetLeft(ellipse, Canvas.GetLeft(_shape));
-        Canvas.SetTop(ellipse, Canvas.GetTop(_shape));
-        EditManager.Instance.ExecuteCommand(new DrawAllShapeCommand(_canvas, ellipse, index));
-        return new EditItemShape(_canvas, new Point(), ellipse, isNew: false);
+        Canvas.SetLeft(copyShape, Canvas.GetLeft(_shape));
+        Canvas.SetTop(copyShape, Canvas.GetTop(_shape));
+        EditManager.Instance.ExecuteCommand(new DrawAllShapeCommand(_canvas, copyShape, index));
+        return new EditItemShape(_canvas, new Point(), copyShape, isNew: false);
     }
 
     public override void VisualHit(Point clickPosition)
@@ -682,23 +682,23 @@ public class EditItemShape : EditItem
     {
         if (!(_shape is Rectangle || _shape is System.Windows.Shapes.Ellipse)) return null;
 
-        System.Windows.Shapes.Shape ellipse = null;
+        System.Windows.Shapes.Shape copyShape = null;
 
         // コピー元の型に応じて、コピー処理を行う
         if (_shape is Rectangle rect)
         {
-            ellipse = CopyElement.Element(rect); // Elementメソッドを使用してRectangleをコピー
+            copyShape = CopyElement.Element(rect); // Elementメソッドを使用してRectangleをコピー
         }
-        else if (_shape is System.Windows.Shapes.Ellipse elll)
+        else if (_shape is System.Windows.Shapes.Ellipse ellipse)
         {
-            ellipse = CopyElement.Element(elll); // Elementメソッドを使用してEllipseをコピー
+            copyShape = CopyElement.Element(ellipse); // Elementメソッドを使用してEllipseをコピー
         }
 
-        if (ellipse == null) return null;
+        if (copyShape == null) return null;
 
-        Canvas.SetLeft(ellipse, Canvas.GetLeft(_shape));
-        Canvas.SetTop(ellipse, Canvas.GetTop(_shape));
+        Canvas.SetLeft(copyShape, Canvas.GetLeft(_shape));
+        Canvas.SetTop(copyShape, Canvas.GetTop(_shape));
 
-        return new EditItemShape(_canvas, new Point(Canvas.GetLeft(_shape), Canvas.GetTop(_shape)), ellipse,false);
+        return new EditItemShape(_canvas, new Point(Canvas.GetLeft(_shape), Canvas.GetTop(_shape)), copyShape,false);
     }
 }
