@@ -267,10 +267,10 @@ public class EditItemShape : EditItem
     public override void DrawNewItem(Point currentPosition, bool isKeepAspect)
     {
         // マウスの現在の位置を座標に変換します。
-        Point tr = ClampToCanvas(currentPosition, _canvas.ActualWidth, _canvas.ActualHeight);
+        Point clampedPosition = ClampToCanvas(currentPosition, _canvas.ActualWidth, _canvas.ActualHeight);
 
-        _moveCurrentPositionX += tr.X;
-        _moveCurrentPositionY += tr.Y;
+        _moveCurrentPositionX += clampedPosition.X;
+        _moveCurrentPositionY += clampedPosition.Y;
 
         int x = (int)_moveCurrentPositionX;
         int y = (int)_moveCurrentPositionY;
@@ -585,19 +585,19 @@ public class EditItemShape : EditItem
     public void SetFillColor(Brush brush)
     {
         // 前と後の色が同じであれば、UndoStackとUpdateLayoutに登録しない
-        if(!(brush is SolidColorBrush t)) return;
-        if(_shape.Fill is SolidColorBrush currentColor && currentColor.Color == t.Color)
+        if(!(brush is SolidColorBrush newBrush)) return;
+        if(_shape.Fill is SolidColorBrush currentColor && currentColor.Color == newBrush.Color)
         {
             return;
         }
 
         // brush.Colorのアルファ値が0であれば塗りつぶしなしにする
-        if(t.Color.A == 0)
+        if(newBrush.Color.A == 0)
         {
             if(_shape.Fill == null) return;
-            if(_shape.Fill is SolidColorBrush q)
+            if(_shape.Fill is SolidColorBrush fillBrush)
             {
-                savedFillOpacity = q.Opacity;
+                savedFillOpacity = fillBrush.Opacity;
             }
             EditManager.Instance.ExecuteCommand(new EditShapeCommand(this));
             _shape.Fill = null;
@@ -608,11 +608,11 @@ public class EditItemShape : EditItem
         {
             EditManager.Instance.ExecuteCommand(new EditShapeCommand(this));
 
-            SolidColorBrush q = new SolidColorBrush(t.Color)
+            SolidColorBrush fillBrush = new SolidColorBrush(newBrush.Color)
             {
                 Opacity = savedFillOpacity
             };
-            _shape.Fill = q;
+            _shape.Fill = fillBrush;
             IsFill=true;
             UpdateLayout();
         }
