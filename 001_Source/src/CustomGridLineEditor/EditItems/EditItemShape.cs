@@ -479,10 +479,10 @@ public class EditItemShape : EditItem
     public override void ProcessInputW(int newW, bool isKeepAspect)
     {
         var left = (int)Canvas.GetLeft(_shape);
-        var width = (int)_canvas.ActualWidth - left;
-        if(newW > width)
+        var maxWidth = (int)_canvas.ActualWidth - left;
+        if(newW > maxWidth)
         {
-            newW = width;
+            newW = maxWidth;
         }
 
         if(Math.Max(_shape.Width, _shape.StrokeThickness) == Math.Max(newW, _shape.StrokeThickness))
@@ -498,11 +498,11 @@ public class EditItemShape : EditItem
             double height = Math.Max(newW, _shape.StrokeThickness) / stretchRate;
 
             var top = (int)Canvas.GetTop(_shape);
-            var tempHeight = (int)_canvas.ActualHeight - top;
+            var maxHeight = (int)_canvas.ActualHeight - top;
 
-            if(height > tempHeight)
+            if(height > maxHeight)
             {
-                height = tempHeight;
+                height = maxHeight;
             }
             else
             {
@@ -524,10 +524,10 @@ public class EditItemShape : EditItem
     public override void ProcessInputH(int newH, bool isKeepAspect)
     {
         var top = (int)Canvas.GetTop(_shape);
-        var height = (int)_canvas.ActualHeight - top;
-        if(newH > height)
+        var maxHeight = (int)_canvas.ActualHeight - top;
+        if(newH > maxHeight)
         {
-            newH = height;
+            newH = maxHeight;
         }
 
         if(Math.Max(_shape.Height, _shape.StrokeThickness) == Math.Max(newH, _shape.StrokeThickness))
@@ -543,11 +543,11 @@ public class EditItemShape : EditItem
             double width = Math.Max(newH, _shape.StrokeThickness) * stretchRate;
 
             var left = (int)Canvas.GetLeft(_shape);
-            var tempWidth = (int)_canvas.ActualWidth - left;
+            var maxWidth = (int)_canvas.ActualWidth - left;
 
-            if(width > tempWidth)
+            if(width > maxWidth)
             {
-                width = tempWidth;
+                width = maxWidth;
                 newH = (int)Math.Round(width / stretchRate);
             }
             else
