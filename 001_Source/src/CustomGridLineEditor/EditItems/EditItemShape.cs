@@ -103,11 +103,11 @@ public class EditItemShape : EditItem
         double canvasWidth = _canvas.ActualWidth;
         double canvasHeight = _canvas.ActualHeight;
 
-        double imageWidth = _shape.RenderSize.Width;
-        double imageHeight = _shape.RenderSize.Height;
+        double shapeWidth = _shape.RenderSize.Width;
+        double shapeHeight = _shape.RenderSize.Height;
 
-        double x = canvasWidth / 2 - imageWidth / 2;
-        double y = canvasHeight / 2 - imageHeight / 2;
+        double x = canvasWidth / 2 - shapeWidth / 2;
+        double y = canvasHeight / 2 - shapeHeight / 2;
         Canvas.SetLeft(_shape, CommonFunction.Round(x, 0));
         Canvas.SetTop(_shape, CommonFunction.Round(y, 0));
     }
