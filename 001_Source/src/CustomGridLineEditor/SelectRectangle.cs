@@ -66,19 +66,19 @@ namespace CustomGridLineEditor
 
             // 四隅に正方形を描画
             double cornerSize = 6;
-            Pen pen2 = new Pen((Brush)FindResource("CropSelectBorder"), 1);
+            Pen cornerPen = new Pen((Brush)FindResource("CropSelectBorder"), 1);
 
             // 左上
-            drawingContext.DrawRectangle(Brushes.White, pen2, new Rect(-cornerSize / 2, -cornerSize / 2, cornerSize, cornerSize));
+            drawingContext.DrawRectangle(Brushes.White, cornerPen, new Rect(-cornerSize / 2, -cornerSize / 2, cornerSize, cornerSize));
 
             // 右上
-            drawingContext.DrawRectangle(Brushes.White, pen2, new Rect(RectWidth - cornerSize / 2, -cornerSize / 2, cornerSize, cornerSize));
+            drawingContext.DrawRectangle(Brushes.White, cornerPen, new Rect(RectWidth - cornerSize / 2, -cornerSize / 2, cornerSize, cornerSize));
 
             // 左下
-            drawingContext.DrawRectangle(Brushes.White, pen2, new Rect(-cornerSize / 2, RectHeight - cornerSize / 2, cornerSize, cornerSize));
+            drawingContext.DrawRectangle(Brushes.White, cornerPen, new Rect(-cornerSize / 2, RectHeight - cornerSize / 2, cornerSize, cornerSize));
 
             // 右下
-            drawingContext.DrawRectangle(Brushes.White, pen2, new Rect(RectWidth - cornerSize / 2, RectHeight - cornerSize / 2, cornerSize, cornerSize));
+            drawingContext.DrawRectangle(Brushes.White, cornerPen, new Rect(RectWidth - cornerSize / 2, RectHeight - cornerSize / 2, cornerSize, cornerSize));
 
 
         }
