@@ -41,7 +41,7 @@ public partial class StrokeTypeButtonControl
     private void StrokeTypeButton_Click(object sender, RoutedEventArgs e)
     {
         var panel     = Parent as StackPanel;
-        var strokeTypeImage = CommonFunction.GetLocalizeResource("Edit_StrokeType_Solid");
+        var strokeType = CommonFunction.GetLocalizeResource("Edit_StrokeType_Solid");
         if (panel == null) return;
 
         foreach (var child in panel.Children.OfType<StrokeTypeButtonControl>())
@@ -50,20 +50,20 @@ public partial class StrokeTypeButtonControl
         }
         StrokeTypeCheckImage.Visibility = Visibility.Visible;
         
-        strokeTypeImage = StrokeTypeValue;
-        if (strokeTypeImage == CommonFunction.GetLocalizeResource("Edit_StrokeType_Solid"))
+        strokeType = StrokeTypeValue;
+        if (strokeType == CommonFunction.GetLocalizeResource("Edit_StrokeType_Solid"))
         {
             editWindow?.SetStrokeType(new DoubleCollection());
         }
-        else if(strokeTypeImage == CommonFunction.GetLocalizeResource("Edit_StrokeType_Dash"))
+        else if(strokeType == CommonFunction.GetLocalizeResource("Edit_StrokeType_Dash"))
         {
             editWindow?.SetStrokeType(new DoubleCollection { 4, 2 });
         }
-        else if(strokeTypeImage == CommonFunction.GetLocalizeResource("Edit_StrokeType_Dot"))
+        else if(strokeType == CommonFunction.GetLocalizeResource("Edit_StrokeType_Dot"))
         {
             editWindow?.SetStrokeType(new DoubleCollection { 1, 2 });
         }
-        else if(strokeTypeImage == CommonFunction.GetLocalizeResource("Edit_StrokeType_DashDot"))
+        else if(strokeType == CommonFunction.GetLocalizeResource("Edit_StrokeType_DashDot"))
         {
             editWindow?.SetStrokeType(new DoubleCollection { 4, 2, 1, 2 });
         }
