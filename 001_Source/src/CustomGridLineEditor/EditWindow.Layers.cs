@@ -242,7 +242,7 @@ namespace CustomGridLineEditor
         {
             string strokeOpacity = strokeOpacityValue.ToString();
             textBlock.Text = strokeOpacity;
-            selector.SetStrokeTypeValue(strokeOpacityValue);
+            selector.SetOpacityValue(strokeOpacityValue);
         }
 
         private void Window_Deactivated(object sender, EventArgs e)

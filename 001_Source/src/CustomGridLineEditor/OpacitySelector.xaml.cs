@@ -21,7 +21,7 @@ public partial class OpacitySelector
         }
     }
     
-    public void SetStrokeTypeValue(double strokeOpacityValue)
+    public void SetOpacityValue(double strokeOpacityValue)
     {
         foreach (var item in OpacityButtonStackPanel.Children.OfType<OpacityButtonControl>())
         {
