@@ -4,7 +4,7 @@ using Xunit;
 namespace CustomGridLineEditor.Tests;
 
 /// <summary>
-/// Job 9: the editor's steps, ten kept, through its one EditManager. Undo itself hands the EditWindow
+/// The editor's steps, ten kept, through its one EditManager. Undo itself hands the EditWindow
 /// (WPF) to each step, so it runs on Windows only; the steps are counted here by cancelling them.
 /// </summary>
 public class EditManagerTests
