@@ -14,9 +14,9 @@ namespace CustomGridLineEditor
         private const int DWMWA_CAPTION_COLOR = 35;
         private const int DWMWA_TEXT_COLOR = 36;
 
-        public static void SetTitleBarColor(Window windows)
+        public static void SetTitleBarColor(Window window)
         {
-            IntPtr hwnd = new WindowInteropHelper(windows).Handle;
+            IntPtr hwnd = new WindowInteropHelper(window).Handle;
 
             if (hwnd != IntPtr.Zero)
             {
