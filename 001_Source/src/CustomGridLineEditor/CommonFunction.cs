@@ -13,8 +13,7 @@ namespace CustomGridLineEditor
         {
             try
             {
-                object objRet = Registry.GetValue(REG_PATH_ROOT_PREFIX + Application.Current.Resources["Common_General_AppTitle"]?.ToString(), valueName, null);
-                return objRet;
+                return Registry.GetValue(REG_PATH_ROOT_PREFIX + Application.Current.Resources["Common_General_AppTitle"]?.ToString(), valueName, null);
             }
             catch (Exception)
             {

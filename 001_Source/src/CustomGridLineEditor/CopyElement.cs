@@ -22,7 +22,7 @@ namespace CustomGridLineEditor
         
         public static Line Element(Line line)
         {
-            Line newLine = new Line
+            return new Line
             {
                 X1 = line.X1,
                 Y1 = line.Y1,
@@ -33,13 +33,11 @@ namespace CustomGridLineEditor
                 StrokeDashArray = line.StrokeDashArray,
                 Opacity = line.Opacity
             };
-
-            return newLine;
         }
 
         public static Rectangle Element(Rectangle rectangle)
         {
-            Rectangle newRectangle = new Rectangle
+            return new Rectangle
             {
                 Width = rectangle.Width,
                 Height = rectangle.Height,
@@ -48,13 +46,11 @@ namespace CustomGridLineEditor
                 StrokeThickness = rectangle.StrokeThickness,
                 StrokeDashArray = rectangle.StrokeDashArray,
              };
-
-            return newRectangle;
         }
 
         public static Ellipse Element(Ellipse ellipse)
         {
-            Ellipse newEllipse = new Ellipse
+            return new Ellipse
             {
                 Width = ellipse.Width,
                 Height = ellipse.Height,
@@ -63,8 +59,6 @@ namespace CustomGridLineEditor
                 StrokeThickness = ellipse.StrokeThickness,
                 StrokeDashArray = ellipse.StrokeDashArray,                
             };
-
-            return newEllipse;
         }
 
         public static Image Element(Image image)
@@ -81,7 +75,7 @@ namespace CustomGridLineEditor
 
         public static Polyline Element(Polyline curve)
         {
-            Polyline polyline = new Polyline
+            return new Polyline
             {
                 Stroke = curve.Stroke,
                 StrokeThickness = curve.StrokeThickness,
@@ -90,7 +84,6 @@ namespace CustomGridLineEditor
                 StrokeLineJoin = curve.StrokeLineJoin,
                 Points = new PointCollection(curve.Points.Select(p => new Point(p.X, p.Y))),
             };
-            return polyline;
         }
     }
 }

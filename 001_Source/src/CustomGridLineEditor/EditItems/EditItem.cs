@@ -178,8 +178,7 @@ namespace CustomGridLineEditor.EditItems
             var center = new System.Windows.Point(_canvas.ActualWidth / 2, _canvas.ActualHeight / 2);
             var rectCenter = new System.Windows.Point(rect.Left + rect.Width / 2, rect.Top + rect.Height / 2);
 
-            var offset = new System.Windows.Point(center.X - rectCenter.X, center.Y - rectCenter.Y);
-            return offset;
+            return new System.Windows.Point(center.X - rectCenter.X, center.Y - rectCenter.Y);
         }
 
         public void UpdateLayout() => Element.UpdateLayout();

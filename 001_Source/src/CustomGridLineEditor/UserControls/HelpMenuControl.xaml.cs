@@ -47,8 +47,7 @@ namespace CustomGridLineEditor.UserControls
             var buttonPosition = this.TranslatePoint(new System.Windows.Point(0, 0), Window.GetWindow(this));
             var buttonRect = new Rect(buttonPosition, this.RenderSize);
 
-            var isClicked = buttonRect.Contains(clickPosition) || popupRect.Contains(clickPosition);
-            return isClicked;
+            return buttonRect.Contains(clickPosition) || popupRect.Contains(clickPosition);
         }
 
         private void btnInfo_Click(object sender, RoutedEventArgs e)
