@@ -226,26 +226,26 @@ namespace CustomGridLineEditor.EditItems
                 y = turningPointY;
             }
 
-            var tmpW = Math.Abs(turningPointX - _fixedPoint.X);
-            var tmpH = Math.Abs(turningPointY - _fixedPoint.Y);
+            var newWidth = Math.Abs(turningPointX - _fixedPoint.X);
+            var newHeight = Math.Abs(turningPointY - _fixedPoint.Y);
 
             Canvas.SetLeft(_image, x);
             Canvas.SetTop(_image, y);
 
 
-            if (tmpW < 1 && OriginalAspectRatio > 1)
+            if (newWidth < 1 && OriginalAspectRatio > 1)
             {
-                tmpW = 1;
-                tmpH = tmpW * OriginalAspectRatio;
+                newWidth = 1;
+                newHeight = newWidth * OriginalAspectRatio;
             }
-            else if (tmpH < 1 && OriginalAspectRatio < 1)
+            else if (newHeight < 1 && OriginalAspectRatio < 1)
             {
-                tmpH = 1;
-                tmpW = tmpH / OriginalAspectRatio;
+                newHeight = 1;
+                newWidth = newHeight / OriginalAspectRatio;
             }
 
-            _image.Width = tmpW;
-            _image.Height = tmpH;
+            _image.Width = newWidth;
+            _image.Height = newHeight;
         }
 
         public override void DrawRange()
