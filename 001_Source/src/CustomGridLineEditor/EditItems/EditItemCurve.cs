@@ -599,7 +599,7 @@ namespace CustomGridLineEditor.EditItems
             if (isKeepAspect)
             {
                 double originalAspectRatio = OriginalAspectRatio;
-                double newHeight = Math.Max((double)newW, _curve.StrokeThickness) / originalAspectRatio;
+                double newHeight = Math.Max(newW, _curve.StrokeThickness) / originalAspectRatio;
                 var yp = (int)Math.Floor(pLineRect.Top);
                 var maxHeight = (int)_canvas.ActualHeight - yp;
                 double clampedNewHeight = Math.Clamp(newHeight, _curve.StrokeThickness, maxHeight);
@@ -661,7 +661,7 @@ namespace CustomGridLineEditor.EditItems
             if (isKeepAspect)
             {
                 double originalAspectRatio = OriginalAspectRatio;
-                double newWidth = Math.Max((double)newH, _curve.StrokeThickness) * originalAspectRatio;
+                double newWidth = Math.Max(newH, _curve.StrokeThickness) * originalAspectRatio;
                 var xp = (int)Math.Round(pLineRect.Left);
                 var maxWidth = (int)_canvas.ActualWidth - xp;
                 double clampedNewWidth = Math.Clamp(newWidth, _curve.StrokeThickness, maxWidth);
