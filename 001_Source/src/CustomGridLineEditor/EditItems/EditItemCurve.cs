@@ -387,8 +387,8 @@ namespace CustomGridLineEditor.EditItems
                     clampNewHeight = newHeight;
                 }
 
-                var width = Math.Max(_curve.StrokeThickness, clampNewWidth) / originalAspectRatio;
-                var height = Math.Max(_curve.StrokeThickness, clampNewHeight) * originalAspectRatio;
+                var heightForWidth = Math.Max(_curve.StrokeThickness, clampNewWidth) / originalAspectRatio;
+                var widthForHeight = Math.Max(_curve.StrokeThickness, clampNewHeight) * originalAspectRatio;
                 if (isWidthOver || isHeightOver)
                 {
                     double calcNewWidth = newWidth;
@@ -407,14 +407,14 @@ namespace CustomGridLineEditor.EditItems
 
                     if (isWidthOver && isHeightOver)
                     {
-                        if (width <= Math.Max(_curve.StrokeThickness, clampNewHeight))
+                        if (heightForWidth <= Math.Max(_curve.StrokeThickness, clampNewHeight))
                         {
                             calcNewWidth = Math.Max(_curve.StrokeThickness, clampNewWidth);
-                            calcNewHeight = width;
+                            calcNewHeight = heightForWidth;
                         }
                         else
                         {
-                            calcNewWidth = height;
+                            calcNewWidth = widthForHeight;
                             calcNewHeight = Math.Max(_curve.StrokeThickness, clampNewHeight);
                         }
                     }
@@ -587,7 +587,7 @@ namespace CustomGridLineEditor.EditItems
             }
 
             double left = _curve.Points.Min(p => p.X);
-            double a = pLineRect.Width;
+            double oldWidth = pLineRect.Width;
             if (newW < (int)_curve.StrokeThickness)
             {
                 newW = (int)_curve.StrokeThickness;
@@ -599,13 +599,13 @@ namespace CustomGridLineEditor.EditItems
             if (isKeepAspect)
             {
                 double originalAspectRatio = OriginalAspectRatio;
-                double newHeight = Math.Max((double)newW, _curve.StrokeThickness) / originalAspectRatio;
+                double newHeight = Math.Max(newW, _curve.StrokeThickness) / originalAspectRatio;
                 var yp = (int)Math.Floor(pLineRect.Top);
                 var maxHeight = (int)_canvas.ActualHeight - yp;
                 double clampedNewHeight = Math.Clamp(newHeight, _curve.StrokeThickness, maxHeight);
                 newW = (int)Math.Round(clampedNewHeight * originalAspectRatio);
 
-                var widthRatio = newW / a;
+                var widthRatio = newW / oldWidth;
                 var heightRatio = clampedNewHeight / pLineRect.Height;
                 double top = _curve.Points.Min(p => p.Y);
                 for (var i = 0; i < _curve.Points.Count; i++)
@@ -618,7 +618,7 @@ namespace CustomGridLineEditor.EditItems
             }
             else
             {
-                var ratio = newW / a;
+                var ratio = newW / oldWidth;
 
                 for (var i = 0; i < _curve.Points.Count; i++)
                 {
@@ -649,7 +649,7 @@ namespace CustomGridLineEditor.EditItems
             }
 
             double top = _curve.Points.Min(p => p.Y);
-            double a = pLineRect.Height;
+            double oldHeight = pLineRect.Height;
             if (newH < (int)_curve.StrokeThickness)
             {
                 newH = (int)_curve.StrokeThickness;
@@ -661,14 +661,14 @@ namespace CustomGridLineEditor.EditItems
             if (isKeepAspect)
             {
                 double originalAspectRatio = OriginalAspectRatio;
-                double newWidth = Math.Max((double)newH, _curve.StrokeThickness) * originalAspectRatio;
+                double newWidth = Math.Max(newH, _curve.StrokeThickness) * originalAspectRatio;
                 var xp = (int)Math.Round(pLineRect.Left);
                 var maxWidth = (int)_canvas.ActualWidth - xp;
                 double clampedNewWidth = Math.Clamp(newWidth, _curve.StrokeThickness, maxWidth);
                 newH = (int)Math.Round(clampedNewWidth / originalAspectRatio);
 
                 var widthRatio = clampedNewWidth / pLineRect.Width;
-                var heightRatio = newH / a;
+                var heightRatio = newH / oldHeight;
                 double left = _curve.Points.Min(p => p.X);
                 for (var i = 0; i < _curve.Points.Count; i++)
                 {
@@ -680,7 +680,7 @@ namespace CustomGridLineEditor.EditItems
             }
             else
             {
-                var ratio = newH / a;
+                var ratio = newH / oldHeight;
 
                 for (var i = 0; i < _curve.Points.Count; i++)
                 {

@@ -103,11 +103,11 @@ public class EditItemShape : EditItem
         double canvasWidth = _canvas.ActualWidth;
         double canvasHeight = _canvas.ActualHeight;
 
-        double imageWidth = _shape.RenderSize.Width;
-        double imageHeight = _shape.RenderSize.Height;
+        double shapeWidth = _shape.RenderSize.Width;
+        double shapeHeight = _shape.RenderSize.Height;
 
-        double x = canvasWidth / 2 - imageWidth / 2;
-        double y = canvasHeight / 2 - imageHeight / 2;
+        double x = canvasWidth / 2 - shapeWidth / 2;
+        double y = canvasHeight / 2 - shapeHeight / 2;
         Canvas.SetLeft(_shape, CommonFunction.Round(x, 0));
         Canvas.SetTop(_shape, CommonFunction.Round(y, 0));
     }
@@ -115,24 +115,24 @@ public class EditItemShape : EditItem
     {
         if(!(_shape is Rectangle || _shape is System.Windows.Shapes.Ellipse)) return null;
 
-        System.Windows.Shapes.Shape ellipse = null;
+        System.Windows.Shapes.Shape copyShape = null;
 
         // コピー元の型に応じて、コピー処理を行う
         if(_shape is Rectangle rect)
         {
-            ellipse = CopyElement.Element(rect); // Elementメソッドを使用してRectangleをコピー
+            copyShape = CopyElement.Element(rect); // Elementメソッドを使用してRectangleをコピー
         }
-        else if(_shape is System.Windows.Shapes.Ellipse elll)
+        else if(_shape is System.Windows.Shapes.Ellipse ellipse)
         {
-            ellipse = CopyElement.Element(elll); // Elementメソッドを使用してEllipseをコピー
+            copyShape = CopyElement.Element(ellipse); // Elementメソッドを使用してEllipseをコピー
         }
 
-        if(ellipse == null) return null;
+        if(copyShape == null) return null;
 
-        Canvas.SetLeft(ellipse, Canvas.GetLeft(_shape));
-        Canvas.SetTop(ellipse, Canvas.GetTop(_shape));
-        EditManager.Instance.ExecuteCommand(new DrawAllShapeCommand(_canvas, ellipse, index));
-        return new EditItemShape(_canvas, new Point(), ellipse, isNew: false);
+        Canvas.SetLeft(copyShape, Canvas.GetLeft(_shape));
+        Canvas.SetTop(copyShape, Canvas.GetTop(_shape));
+        EditManager.Instance.ExecuteCommand(new DrawAllShapeCommand(_canvas, copyShape, index));
+        return new EditItemShape(_canvas, new Point(), copyShape, isNew: false);
     }
 
     public override void VisualHit(Point clickPosition)
@@ -267,10 +267,10 @@ public class EditItemShape : EditItem
     public override void DrawNewItem(Point currentPosition, bool isKeepAspect)
     {
         // マウスの現在の位置を座標に変換します。
-        Point tr = ClampToCanvas(currentPosition, _canvas.ActualWidth, _canvas.ActualHeight);
+        Point clampedPosition = ClampToCanvas(currentPosition, _canvas.ActualWidth, _canvas.ActualHeight);
 
-        _moveCurrentPositionX += tr.X;
-        _moveCurrentPositionY += tr.Y;
+        _moveCurrentPositionX += clampedPosition.X;
+        _moveCurrentPositionY += clampedPosition.Y;
 
         int x = (int)_moveCurrentPositionX;
         int y = (int)_moveCurrentPositionY;
@@ -479,10 +479,10 @@ public class EditItemShape : EditItem
     public override void ProcessInputW(int newW, bool isKeepAspect)
     {
         var left = (int)Canvas.GetLeft(_shape);
-        var width = (int)_canvas.ActualWidth - left;
-        if(newW > width)
+        var maxWidth = (int)_canvas.ActualWidth - left;
+        if(newW > maxWidth)
         {
-            newW = width;
+            newW = maxWidth;
         }
 
         if(Math.Max(_shape.Width, _shape.StrokeThickness) == Math.Max(newW, _shape.StrokeThickness))
@@ -498,11 +498,11 @@ public class EditItemShape : EditItem
             double height = Math.Max(newW, _shape.StrokeThickness) / stretchRate;
 
             var top = (int)Canvas.GetTop(_shape);
-            var tempHeight = (int)_canvas.ActualHeight - top;
+            var maxHeight = (int)_canvas.ActualHeight - top;
 
-            if(height > tempHeight)
+            if(height > maxHeight)
             {
-                height = tempHeight;
+                height = maxHeight;
             }
             else
             {
@@ -524,10 +524,10 @@ public class EditItemShape : EditItem
     public override void ProcessInputH(int newH, bool isKeepAspect)
     {
         var top = (int)Canvas.GetTop(_shape);
-        var height = (int)_canvas.ActualHeight - top;
-        if(newH > height)
+        var maxHeight = (int)_canvas.ActualHeight - top;
+        if(newH > maxHeight)
         {
-            newH = height;
+            newH = maxHeight;
         }
 
         if(Math.Max(_shape.Height, _shape.StrokeThickness) == Math.Max(newH, _shape.StrokeThickness))
@@ -543,11 +543,11 @@ public class EditItemShape : EditItem
             double width = Math.Max(newH, _shape.StrokeThickness) * stretchRate;
 
             var left = (int)Canvas.GetLeft(_shape);
-            var tempWidth = (int)_canvas.ActualWidth - left;
+            var maxWidth = (int)_canvas.ActualWidth - left;
 
-            if(width > tempWidth)
+            if(width > maxWidth)
             {
-                width = tempWidth;
+                width = maxWidth;
                 newH = (int)Math.Round(width / stretchRate);
             }
             else
@@ -585,19 +585,19 @@ public class EditItemShape : EditItem
     public void SetFillColor(Brush brush)
     {
         // 前と後の色が同じであれば、UndoStackとUpdateLayoutに登録しない
-        if(!(brush is SolidColorBrush t)) return;
-        if(_shape.Fill is SolidColorBrush currentColor && currentColor.Color == t.Color)
+        if(!(brush is SolidColorBrush newBrush)) return;
+        if(_shape.Fill is SolidColorBrush currentColor && currentColor.Color == newBrush.Color)
         {
             return;
         }
 
         // brush.Colorのアルファ値が0であれば塗りつぶしなしにする
-        if(t.Color.A == 0)
+        if(newBrush.Color.A == 0)
         {
             if(_shape.Fill == null) return;
-            if(_shape.Fill is SolidColorBrush q)
+            if(_shape.Fill is SolidColorBrush fillBrush)
             {
-                savedFillOpacity = q.Opacity;
+                savedFillOpacity = fillBrush.Opacity;
             }
             EditManager.Instance.ExecuteCommand(new EditShapeCommand(this));
             _shape.Fill = null;
@@ -608,11 +608,11 @@ public class EditItemShape : EditItem
         {
             EditManager.Instance.ExecuteCommand(new EditShapeCommand(this));
 
-            SolidColorBrush q = new SolidColorBrush(t.Color)
+            SolidColorBrush fillBrush = new SolidColorBrush(newBrush.Color)
             {
                 Opacity = savedFillOpacity
             };
-            _shape.Fill = q;
+            _shape.Fill = fillBrush;
             IsFill=true;
             UpdateLayout();
         }
@@ -674,7 +674,7 @@ public class EditItemShape : EditItem
     // ドラッグして範囲を調整する際にtrueにする
     public override bool IsDraggingToResize()
     {
-        return 2 <= (int)_dragMode && (int)_dragMode <= 5;
+        return DragMode.LeftTop <= _dragMode && _dragMode <= DragMode.RightBottom;
     }
 
     // Undo/Redo用の、コピー
@@ -682,23 +682,23 @@ public class EditItemShape : EditItem
     {
         if (!(_shape is Rectangle || _shape is System.Windows.Shapes.Ellipse)) return null;
 
-        System.Windows.Shapes.Shape ellipse = null;
+        System.Windows.Shapes.Shape copyShape = null;
 
         // コピー元の型に応じて、コピー処理を行う
         if (_shape is Rectangle rect)
         {
-            ellipse = CopyElement.Element(rect); // Elementメソッドを使用してRectangleをコピー
+            copyShape = CopyElement.Element(rect); // Elementメソッドを使用してRectangleをコピー
         }
-        else if (_shape is System.Windows.Shapes.Ellipse elll)
+        else if (_shape is System.Windows.Shapes.Ellipse ellipse)
         {
-            ellipse = CopyElement.Element(elll); // Elementメソッドを使用してEllipseをコピー
+            copyShape = CopyElement.Element(ellipse); // Elementメソッドを使用してEllipseをコピー
         }
 
-        if (ellipse == null) return null;
+        if (copyShape == null) return null;
 
-        Canvas.SetLeft(ellipse, Canvas.GetLeft(_shape));
-        Canvas.SetTop(ellipse, Canvas.GetTop(_shape));
+        Canvas.SetLeft(copyShape, Canvas.GetLeft(_shape));
+        Canvas.SetTop(copyShape, Canvas.GetTop(_shape));
 
-        return new EditItemShape(_canvas, new Point(Canvas.GetLeft(_shape), Canvas.GetTop(_shape)), ellipse,false);
+        return new EditItemShape(_canvas, new Point(Canvas.GetLeft(_shape), Canvas.GetTop(_shape)), copyShape,false);
     }
 }
