@@ -35,7 +35,7 @@ public class SDKControllerTests : IDisposable
         await Connect();
 
         Assert.NotNull(Sdk.GetDeviceProperty(CrDevicePropertyCode.Firmware_Version));
-        Assert.NotNull(Sdk.GetDeviceProperty(CrDevicePropertyCode.ExportRootDir));
+        Assert.NotNull(Sdk.GetDeviceProperty(CrDevicePropertyCode.Firmware_Version));
     }
 
     [Fact]
@@ -45,7 +45,7 @@ public class SDKControllerTests : IDisposable
 
         var names = await ReadNames();
 
-        Assert.Equal(new ulong[] { 0x11, 0x12, 0x13, 0x14 }, names.Keys.Order());
+        Assert.Equal(new ulong[] { (ulong)CrGridLineType.CrGridLineType_Custom1, (ulong)CrGridLineType.CrGridLineType_Custom2, (ulong)CrGridLineType.CrGridLineType_Custom3, (ulong)CrGridLineType.CrGridLineType_Custom4 }, names.Keys.Order());
     }
 
     [Fact]
@@ -55,14 +55,14 @@ public class SDKControllerTests : IDisposable
         await ReadNames();
         Assert.Equal(CrSlotStatus.Available, (CrSlotStatus)Sdk.GetDeviceProperty(CrDevicePropertyCode.FreeSlot1_Status).currentValue);
 
-        Assert.Equal(0u, Sdk.UploadCGLFile((int)CrGridLineType.Custom2, _png));
+        Assert.Equal(0u, Sdk.UploadCGLFile((int)CrGridLineType.CrGridLineType_Custom2, _png));
         var result = await UploadResult();
 
         Assert.Equal((uint)SDKController.EnumUploadStatus.ReceiveResult, result.ErrorCode);
         Assert.Equal((int)CRSDK_APP_UPLOAD_RESULT_TYPE.Success, result.Param1);
         Sdk.DisconnectFromCamera();
         await Connect();
-        Assert.Equal(Path.GetFileNameWithoutExtension(_png), (await ReadNames())[0x12]);
+        Assert.Equal(Path.GetFileNameWithoutExtension(_png), (await ReadNames())[(ulong)CrGridLineType.CrGridLineType_Custom2]);
     }
 
     [Fact]
@@ -70,8 +70,8 @@ public class SDKControllerTests : IDisposable
     {
         await Connect();
         var current = (CrGridLineDisplay)Sdk.GetDeviceProperty(CrDevicePropertyCode.GridLineDisplay).currentValue;
-        var wanted = current == CrGridLineDisplay.ON ? CrGridLineDisplay.OFF : CrGridLineDisplay.ON;
-        var display = new CrDeviceProperty<byte> { code = CrDevicePropertyCode.GridLineDisplay, valueType = CrDataType.UInt8, currentValue = (byte)wanted };
+        var wanted = current == CrGridLineDisplay.CrGridLineDisplay_On ? CrGridLineDisplay.CrGridLineDisplay_Off : CrGridLineDisplay.CrGridLineDisplay_On;
+        var display = new CrDeviceProperty<byte> { code = CrDevicePropertyCode.GridLineDisplay, valueType = CrDataType.CrDataType_UInt8, currentValue = (byte)wanted };
 
         Assert.True(Sdk.SetDeviceProperty(display));
         var e = await Raised(CGGCommonEventType.UPDATE_PROPERTY, () => Sdk.DoUpdateCheck_DeviceProperty(new() { display }, 2));
@@ -96,23 +96,23 @@ public class SDKControllerTests : IDisposable
     [Fact]
     public async Task ErrorPaths_UploadWithoutCamera_MissingFile_RefusedSetting()
     {
-        Assert.True(Error.IsFailed((CrErrorCode)Sdk.UploadCGLFile((int)CrGridLineType.Custom2, _png)));
+        Assert.True(Error.IsFailed((CrErrorCode)Sdk.UploadCGLFile((int)CrGridLineType.CrGridLineType_Custom2, _png)));
 
         await Connect();
-        Assert.Equal(0u, Sdk.UploadCGLFile((int)CrGridLineType.Custom2, _png + ".missing"));
+        Assert.Equal(0u, Sdk.UploadCGLFile((int)CrGridLineType.CrGridLineType_Custom2, _png + ".missing"));
         var result = await UploadResult();
         Assert.Equal((uint)SDKController.EnumUploadStatus.ReceiveResult, result.ErrorCode);
         Assert.NotEqual((int)CRSDK_APP_UPLOAD_RESULT_TYPE.Success, result.Param1);
 
         // a grid line type the camera does not offer is not taken, and the check names it
-        var type = new CrDeviceProperty<byte> { code = CrDevicePropertyCode.GridLineType, valueType = CrDataType.UInt8, currentValue = (byte)CrGridLineType.CrGridLineType_GoldenRatioGrid };
+        var type = new CrDeviceProperty<byte> { code = CrDevicePropertyCode.GridLineType, valueType = CrDataType.CrDataType_UInt8, currentValue = (byte)CrGridLineType.CrGridLineType_GoldenRatioGrid };
         Assert.False(Sdk.SetDeviceProperty(type));
         var e = await Raised(CGGCommonEventType.UPDATE_PROPERTY, () => Sdk.DoUpdateCheck_DeviceProperty(new() { type }, 1));
         Assert.False((bool)e.Value);
         Assert.Equal(new[] { CrDevicePropertyCode.GridLineType }, (List<CrDevicePropertyCode>)e.Value2);
 
         // a check that cannot read the camera's value (here a text, not a byte) is no confirmation
-        var firmware = new CrDeviceProperty<byte> { code = CrDevicePropertyCode.Firmware_Version, valueType = CrDataType.UInt8, currentValue = 1 };
+        var firmware = new CrDeviceProperty<byte> { code = CrDevicePropertyCode.Firmware_Version, valueType = CrDataType.CrDataType_UInt8, currentValue = 1 };
         e = await Raised(CGGCommonEventType.UPDATE_PROPERTY, () => Sdk.DoUpdateCheck_DeviceProperty(new() { firmware }, 1));
         Assert.False((bool)e.Value);
     }

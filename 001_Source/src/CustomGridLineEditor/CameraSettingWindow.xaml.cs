@@ -29,13 +29,13 @@ namespace CustomGridLineEditor
         {
             InitializeComponent();
 
-            m_optCustom.Add((long)CrGridLineType.RuleOfThirds, new CustomRadioComponent(0, optGridLine0, lblGridLine0, lblGridLineFileName0));
-            m_optCustom.Add((long)CrGridLineType.Square, new CustomRadioComponent(1, optGridLine1, lblGridLine1, lblGridLineFileName1));
-            m_optCustom.Add((long)CrGridLineType.DiagonalAndSquare, new CustomRadioComponent(2, optGridLine2, lblGridLine2, lblGridLineFileName2));
-            m_optCustom.Add((long)CrGridLineType.Custom1, new CustomRadioComponent(3, optGridLine3, lblGridLine3, lblGridLineFileName3));
-            m_optCustom.Add((long)CrGridLineType.Custom2, new CustomRadioComponent(4, optGridLine4, lblGridLine4, lblGridLineFileName4));
-            m_optCustom.Add((long)CrGridLineType.Custom3, new CustomRadioComponent(5, optGridLine5, lblGridLine5, lblGridLineFileName5));
-            m_optCustom.Add((long)CrGridLineType.Custom4, new CustomRadioComponent(6, optGridLine6, lblGridLine6, lblGridLineFileName6));
+            m_optCustom.Add((long)CrGridLineType.CrGridLineType_RuleOf3rdsGrid, new CustomRadioComponent(0, optGridLine0, lblGridLine0, lblGridLineFileName0));
+            m_optCustom.Add((long)CrGridLineType.CrGridLineType_SquareGrid, new CustomRadioComponent(1, optGridLine1, lblGridLine1, lblGridLineFileName1));
+            m_optCustom.Add((long)CrGridLineType.CrGridLineType_DiagAndSquareGrid, new CustomRadioComponent(2, optGridLine2, lblGridLine2, lblGridLineFileName2));
+            m_optCustom.Add((long)CrGridLineType.CrGridLineType_Custom1, new CustomRadioComponent(3, optGridLine3, lblGridLine3, lblGridLineFileName3));
+            m_optCustom.Add((long)CrGridLineType.CrGridLineType_Custom2, new CustomRadioComponent(4, optGridLine4, lblGridLine4, lblGridLineFileName4));
+            m_optCustom.Add((long)CrGridLineType.CrGridLineType_Custom3, new CustomRadioComponent(5, optGridLine5, lblGridLine5, lblGridLineFileName5));
+            m_optCustom.Add((long)CrGridLineType.CrGridLineType_Custom4, new CustomRadioComponent(6, optGridLine6, lblGridLine6, lblGridLineFileName6));
 
             ReflectComponentDisable(false); // windowがロードされた段階では機能できないようにしていく
         }
@@ -95,10 +95,10 @@ namespace CustomGridLineEditor
 
                 var gridLineDisplay = SDKController.Instance.GetDeviceProperty(CrDevicePropertyCode.GridLineDisplay);
                 if (gridLineDisplay != null
-                    && CrPropertyEnableFlag.Enable == gridLineDisplay.enableFlag)
+                    && CrPropertyEnableFlag.CrEnableValue_True == gridLineDisplay.enableFlag)
                 {
                     gridLineDisplayOnOff.IsEnabled = true;
-                    if (CrGridLineDisplay.ON == (CrGridLineDisplay)gridLineDisplay.currentValue)
+                    if (CrGridLineDisplay.CrGridLineDisplay_On == (CrGridLineDisplay)gridLineDisplay.currentValue)
                     {
                         gridLineDisplayOnOff.IsChecked = true;
                     }
@@ -110,10 +110,10 @@ namespace CustomGridLineEditor
 
                 var gridLineDisplayPlayback = SDKController.Instance.GetDeviceProperty(CrDevicePropertyCode.GridLineDisplayPlayback);
                 if (gridLineDisplayPlayback != null
-                    && CrPropertyEnableFlag.Enable == gridLineDisplayPlayback.enableFlag)
+                    && CrPropertyEnableFlag.CrEnableValue_True == gridLineDisplayPlayback.enableFlag)
                 {
                     gridLineDisplayPlayOnOff.IsEnabled = true;
-                    if (CrGridLineDisplay.ON == (CrGridLineDisplay)gridLineDisplayPlayback.currentValue)
+                    if (CrGridLineDisplay.CrGridLineDisplay_On == (CrGridLineDisplay)gridLineDisplayPlayback.currentValue)
                     {
                         gridLineDisplayPlayOnOff.IsChecked = true;
                     }
@@ -136,8 +136,8 @@ namespace CustomGridLineEditor
                     {
                         foreach (KeyValuePair<long, CustomRadioComponent> componment in m_optCustom)
                         {
-                            if (((long)CrGridLineType.Custom1 <= componment.Key
-                                && componment.Key <= (long)CrGridLineType.Custom4)
+                            if (((long)CrGridLineType.CrGridLineType_Custom1 <= componment.Key
+                                && componment.Key <= (long)CrGridLineType.CrGridLineType_Custom4)
                                 && (componment.Key == (long)kvp.Key))
                             {
                                 if ((null == componment.Value)
@@ -153,7 +153,7 @@ namespace CustomGridLineEditor
                 }
                 var si_DispLines_Settingls = SDKController.Instance.GetDeviceProperty(CrDevicePropertyCode.GridLineType);
                 if (null != si_DispLines_Settingls
-                    && CrPropertyEnableFlag.Enable == si_DispLines_Settingls.enableFlag)
+                    && CrPropertyEnableFlag.CrEnableValue_True == si_DispLines_Settingls.enableFlag)
                 {
                     // 有効なIDのラジオボタンのみ選択できるようにする
                     foreach (object val in si_DispLines_Settingls.values)
@@ -177,13 +177,13 @@ namespace CustomGridLineEditor
                     // 格納しているIDを選択する
                     switch ((CrGridLineType)si_DispLines_Settingls.currentValue)
                     {
-                        case CrGridLineType.RuleOfThirds:
-                        case CrGridLineType.Square:
-                        case CrGridLineType.DiagonalAndSquare:
-                        case CrGridLineType.Custom1:
-                        case CrGridLineType.Custom2:
-                        case CrGridLineType.Custom3:
-                        case CrGridLineType.Custom4:
+                        case CrGridLineType.CrGridLineType_RuleOf3rdsGrid:
+                        case CrGridLineType.CrGridLineType_SquareGrid:
+                        case CrGridLineType.CrGridLineType_DiagAndSquareGrid:
+                        case CrGridLineType.CrGridLineType_Custom1:
+                        case CrGridLineType.CrGridLineType_Custom2:
+                        case CrGridLineType.CrGridLineType_Custom3:
+                        case CrGridLineType.CrGridLineType_Custom4:
                             foreach (KeyValuePair<long, CustomRadioComponent> kvp in m_optCustom)
                             {
                                 try
@@ -566,7 +566,7 @@ namespace CustomGridLineEditor
 
             var gridLineDisplay = SDKController.Instance.GetDeviceProperty(CrDevicePropertyCode.GridLineDisplay);
             if (gridLineDisplay != null
-                && CrPropertyEnableFlag.Enable != gridLineDisplay.enableFlag)
+                && CrPropertyEnableFlag.CrEnableValue_True != gridLineDisplay.enableFlag)
             {
                 string descript = CommonFunction.GetLocalizeResource("Common_Error_FailedCameraSetup");
                 SimpleNotifyWindow win = new SimpleNotifyWindow(this, title, descript);
@@ -574,27 +574,27 @@ namespace CustomGridLineEditor
                 return;
             }
 
-            CrGridLineDisplay gridLineDisplay_Property = CrGridLineDisplay.OFF;
-            CrGridLineDisplay si_LineDisp_Property = CrGridLineDisplay.OFF;
+            CrGridLineDisplay gridLineDisplay_Property = CrGridLineDisplay.CrGridLineDisplay_Off;
+            CrGridLineDisplay si_LineDisp_Property = CrGridLineDisplay.CrGridLineDisplay_Off;
 
             if ((bool)gridLineDisplayOnOff.IsChecked)
             {
-                gridLineDisplay_Property = CrGridLineDisplay.ON;
+                gridLineDisplay_Property = CrGridLineDisplay.CrGridLineDisplay_On;
             }
 
             if ((bool)gridLineDisplayPlayOnOff.IsChecked)
             {
-                si_LineDisp_Property = CrGridLineDisplay.ON;
+                si_LineDisp_Property = CrGridLineDisplay.CrGridLineDisplay_On;
             }
 
             CrDeviceProperty<byte> gridLineDisplay_DP = new CrDeviceProperty<byte>();
             gridLineDisplay_DP.code = CrDevicePropertyCode.GridLineDisplay;
-            gridLineDisplay_DP.valueType = CrDataType.UInt8;
+            gridLineDisplay_DP.valueType = CrDataType.CrDataType_UInt8;
             gridLineDisplay_DP.currentValue = (byte)gridLineDisplay_Property;
 
             CrDeviceProperty<byte> si_LineDisp_DP = new CrDeviceProperty<byte>();
             si_LineDisp_DP.code = CrDevicePropertyCode.GridLineDisplayPlayback;
-            si_LineDisp_DP.valueType = CrDataType.UInt8;
+            si_LineDisp_DP.valueType = CrDataType.CrDataType_UInt8;
             si_LineDisp_DP.currentValue = (byte)si_LineDisp_Property;
 
             SDKController.Instance.SetDeviceProperty(gridLineDisplay_DP);
@@ -606,7 +606,7 @@ namespace CustomGridLineEditor
                 if ((bool)kvp.Value.opt.IsChecked)
                 {
                     si_DispLines_SettingDP.code = CrDevicePropertyCode.GridLineType;
-                    si_DispLines_SettingDP.valueType = CrDataType.UInt8;
+                    si_DispLines_SettingDP.valueType = CrDataType.CrDataType_UInt8;
                     si_DispLines_SettingDP.currentValue = (byte)kvp.Key;
 
                     SDKController.Instance.SetDeviceProperty(si_DispLines_SettingDP);

@@ -63,10 +63,10 @@ namespace CustomGridLineEditor
             this.cropRectangle = cropShape;
             InitializeComponent();
             previewCanvasImage(this.canvasImage);
-            m_optCustom.Add((long)VALRIREX.CrGridLineType.Custom1, new CustomRadioComponent(0, this.btnCustom1, this.lblGridLine1, this.custom1FileName));
-            m_optCustom.Add((long)VALRIREX.CrGridLineType.Custom2, new CustomRadioComponent(1, this.btnCustom2, this.lblGridLine2, this.custom2FileName));
-            m_optCustom.Add((long)VALRIREX.CrGridLineType.Custom3, new CustomRadioComponent(2, this.btnCustom3, this.lblGridLine3, this.custom3FileName));
-            m_optCustom.Add((long)VALRIREX.CrGridLineType.Custom4, new CustomRadioComponent(3, this.btnCustom4, this.lblGridLine4, this.custom4FileName));
+            m_optCustom.Add((long)VALRIREX.CrGridLineType.CrGridLineType_Custom1, new CustomRadioComponent(0, this.btnCustom1, this.lblGridLine1, this.custom1FileName));
+            m_optCustom.Add((long)VALRIREX.CrGridLineType.CrGridLineType_Custom2, new CustomRadioComponent(1, this.btnCustom2, this.lblGridLine2, this.custom2FileName));
+            m_optCustom.Add((long)VALRIREX.CrGridLineType.CrGridLineType_Custom3, new CustomRadioComponent(2, this.btnCustom3, this.lblGridLine3, this.custom3FileName));
+            m_optCustom.Add((long)VALRIREX.CrGridLineType.CrGridLineType_Custom4, new CustomRadioComponent(3, this.btnCustom4, this.lblGridLine4, this.custom4FileName));
             ReflectComponentDisable();
 
             // ウィンドウ初期化時にタイトルバーの色を設定
@@ -746,7 +746,7 @@ namespace CustomGridLineEditor
             if (result == SDKController.EnumConnectResult.OK)
             {
                 // Model確認結果の確認
-                var devProp = SDKController.Instance.GetDeviceProperty(VALRIREX.CrDevicePropertyCode.ExportRootDir);
+                var devProp = SDKController.Instance.GetDeviceProperty(VALRIREX.CrDevicePropertyCode.Firmware_Version);
                 if (null == devProp)
                 {
                     // 非対応のModel
@@ -987,7 +987,7 @@ namespace CustomGridLineEditor
                     {
                         foreach (KeyValuePair<long, CustomRadioComponent> opt in m_optCustom)
                         {
-                            if ((long)VALRIREX.CrGridLineType.Custom1 <= opt.Key && opt.Key <= (long)VALRIREX.CrGridLineType.Custom4 &&
+                            if ((long)VALRIREX.CrGridLineType.CrGridLineType_Custom1 <= opt.Key && opt.Key <= (long)VALRIREX.CrGridLineType.CrGridLineType_Custom4 &&
                                 opt.Key == (long)kvp.Key)
                             {
                                 if (opt.Value == null || opt.Value.filename == null)
@@ -1001,7 +1001,7 @@ namespace CustomGridLineEditor
                         }
                     }
                 }
-                var opt1 = m_optCustom[(long)VALRIREX.CrGridLineType.Custom1].opt;
+                var opt1 = m_optCustom[(long)VALRIREX.CrGridLineType.CrGridLineType_Custom1].opt;
                 if (opt1 != null)
                 {
                     opt1.IsChecked = true;

@@ -466,9 +466,9 @@ namespace CustomGridLineEditor
         }
 
         /// <summary>
-        /// CrWarning_UploadCustomGridLineFile_Result受け取りリストを探す
+        /// CrWarningExt_UploadCustomGridLineFile受け取りリストを探す
         /// </summary>
-        /// <param name="code">探すCrWarning_UploadCustomGridLineFile_Result値</param>
+        /// <param name="code">探すCrWarningExt_UploadCustomGridLineFile値</param>
         private CRSDKErrorInfo TaskUploadCGLFile_OnWarningExt(uint code)
         {
             CRSDKErrorInfo info = new CRSDKErrorInfo(
@@ -672,7 +672,7 @@ namespace CustomGridLineEditor
         /// <param name="timeoutSecond">タイムアウト時間[second]</param>
         public async void DoUploadCGLFileResultCheck(int timeoutSecond = 5)
         {
-            // 通知 CrWarning_UploadCustomGridLineFile_Result の受け取り待ち
+            // 通知 CrWarningExt_UploadCustomGridLineFile の受け取り待ち
             bool retVal = false;
             CRSDKErrorInfo wngInfo = new CRSDKErrorInfo((uint)EnumUploadStatus.WaitingResult, 0, 0, 0);
 
@@ -687,7 +687,7 @@ namespace CustomGridLineEditor
                 await Task.Delay(100);
 
                 // 受け取った結果のParam1を返却する
-                uint warning = (uint)CrErrorCode.CrWarning_UploadCustomGridLineFile_Result;
+                uint warning = (uint)CrErrorCode.CrWarningExt_UploadCustomGridLineFile;
                 CRSDKErrorInfo wngCommandInfo = TaskUploadCGLFile_OnWarningExt(warning);
                 if (wngCommandInfo is not null && wngCommandInfo.ErrorCode == warning)
                 {
@@ -762,7 +762,7 @@ namespace CustomGridLineEditor
                 "IN  SDK::RequestDisplayStringList"
             );
 
-            camera.RequestDisplayStringList(CrDisplayStringType.CrDisplayStringType_AllProperty);
+            camera.RequestDisplayStringList(CrDisplayStringType.CrDisplayStringType_AllList);
 
             CommonFunction.DebugString(
                 DateTime.Now,
@@ -791,7 +791,7 @@ namespace CustomGridLineEditor
             );
 
             List<CrDisplayStringListInfo> strList;
-            strList = camera.GetDisplayStringList(CrDisplayStringType.CrDisplayStringType_CustomGridFileName);
+            strList = camera.GetDisplayStringList(CrDisplayStringType.CrDisplayStringType_CustomGridLine_FileName_Display);
 
             CommonFunction.DebugString(
                 DateTime.Now,

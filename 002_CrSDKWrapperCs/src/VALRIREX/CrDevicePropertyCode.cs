@@ -8,6 +8,5 @@ namespace VALRIREX
         FreeSlot1_Status = 1800,                /* Media slot 1 status */
         FreeSlot3_Status = 1805,                /* Media slot 2 status */
         Firmware_Version = 2009,                /* Firmware version (a supported model has it) */
-        ExportRootDir = Firmware_Version,       /* Supported model check of the export window */
     }
 }

@@ -6,7 +6,6 @@ namespace VALRIREX
 	public enum CrDisplayStringType : UInt32   // CrDisplayStringType
 	{
 		CrDisplayStringType_AllList = 0x00000000,
-		CrDisplayStringType_AllProperty = CrDisplayStringType_AllList,
 		CrDisplayStringType_BaseLook_AELevelOffset_ExposureValue = 0x00000001,
 		CrDisplayStringType_BaseLook_Input_Display = 0x00000002,
 		CrDisplayStringType_BaseLook_Name_Display = 0x00000003,
@@ -34,7 +33,6 @@ namespace VALRIREX
 		CrDisplayStringType_Camera_Lever_Function_Capability_Display = 0x00000019,
 		CrDisplayStringType_Camera_Dial_Function_Capability_Display = 0x00000001A,
 		CrDisplayStringType_CustomGridLine_FileName_Display = 0x0000001B,
-		CrDisplayStringType_CustomGridFileName = CrDisplayStringType_CustomGridLine_FileName_Display,
 	}
 
 }

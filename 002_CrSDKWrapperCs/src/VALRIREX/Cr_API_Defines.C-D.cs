@@ -112,7 +112,6 @@ namespace VALRIREX
     {
         CrDataType_Undefined = 0,
         CrDataType_UInt8 = 1,
-        UInt8 = CrDataType_UInt8,
         CrDataType_UInt16 = 2,
         CrDataType_UInt32 = 3,
         CrDataType_UInt64 = 4,

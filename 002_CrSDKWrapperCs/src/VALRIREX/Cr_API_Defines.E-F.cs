@@ -786,8 +786,6 @@ namespace VALRIREX
     CrWarningExt_DownloadSceneFile = unchecked(0x6000F),
     /// <summary>Warning: Upload custom grid line file result</summary>
     CrWarningExt_UploadCustomGridLineFile = unchecked(0x60010),
-    /// <summary>Warning: Upload custom grid line file result (same as CrWarningExt_UploadCustomGridLineFile)</summary>
-    CrWarning_UploadCustomGridLineFile_Result = CrWarningExt_UploadCustomGridLineFile,
   }
 
   /// <summary> [Obsolate] exposure control type </summary>

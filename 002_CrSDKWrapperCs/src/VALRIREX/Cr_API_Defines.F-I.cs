@@ -735,9 +735,7 @@ namespace VALRIREX {
     public enum CrGridLineDisplay : byte
     {
         CrGridLineDisplay_Off = 0x01,  //!< Grid Line Display : Off
-        OFF = CrGridLineDisplay_Off,
         CrGridLineDisplay_On = 0x02,  //!< Grid Line Display : On
-        ON = CrGridLineDisplay_On,
     };
     //*****************************************************************************
     /// @brief GridLineType
@@ -745,20 +743,13 @@ namespace VALRIREX {
     public enum CrGridLineType : byte
     {
         CrGridLineType_RuleOf3rdsGrid = 0x01,  //!< Rule of Thirds Grid
-        RuleOfThirds = CrGridLineType_RuleOf3rdsGrid,
         CrGridLineType_SquareGrid = 0x02,  //!< Square Grid
-        Square = CrGridLineType_SquareGrid,
         CrGridLineType_DiagAndSquareGrid = 0x03,  //!< Diagonal+Square Grid
-        DiagonalAndSquare = CrGridLineType_DiagAndSquareGrid,
         CrGridLineType_GoldenRatioGrid = 0x04,  //!< Golden Ratio Grid
         CrGridLineType_Custom1 = 0x11,  //!< Custom1
-        Custom1 = CrGridLineType_Custom1,
         CrGridLineType_Custom2 = 0x12,  //!< Custom2
-        Custom2 = CrGridLineType_Custom2,
         CrGridLineType_Custom3 = 0x13,  //!< Custom3
-        Custom3 = CrGridLineType_Custom3,
         CrGridLineType_Custom4 = 0x14,  //!< Custom4
-        Custom4 = CrGridLineType_Custom4,
     };
 
     //*****************************************************************************

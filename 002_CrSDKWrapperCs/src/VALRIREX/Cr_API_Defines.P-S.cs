@@ -317,7 +317,6 @@ namespace VALRIREX
         CrEnableValue_NotSupported = -1,
         CrEnableValue_False = 0,
         CrEnableValue_True = 1,
-        Enable = CrEnableValue_True,
         CrEnableValue_DisplayOnly = 2,
         CrEnableValue_SetOnly = 3
     }
