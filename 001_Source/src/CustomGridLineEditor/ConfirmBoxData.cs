@@ -13,7 +13,6 @@ namespace CustomGridLineEditor
     {
         // NoとYesのボタン
         NoYes,
-        YesNo = NoYes,
         // CancelとOKのボタン
         CancelOK,
     }

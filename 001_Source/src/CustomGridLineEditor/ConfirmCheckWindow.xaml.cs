@@ -33,7 +33,7 @@ namespace CustomGridLineEditor
             this.dispButtonType = type;
             this.checkNextShow.IsChecked = isCheck;
 
-            if (this.dispButtonType == ConfirmButtonType.YesNo)
+            if (this.dispButtonType == ConfirmButtonType.NoYes)
             {
                 this.btnSecondary.Content = CommonFunction.GetLocalizeResource("Common_General_No");
                 this.btnPrimary.Content = CommonFunction.GetLocalizeResource("Common_General_Yes");
@@ -72,7 +72,7 @@ namespace CustomGridLineEditor
                     isCheck = ConfirmCheckValue.CHECK;
                 }
 
-                if (this.dispButtonType == ConfirmButtonType.YesNo)
+                if (this.dispButtonType == ConfirmButtonType.NoYes)
                 {
                     m_event.Invoke(new ConfirmCheckEventArgs(ConfirmResultValue.YES, isCheck));
                 }
@@ -95,7 +95,7 @@ namespace CustomGridLineEditor
                     isCheck = ConfirmCheckValue.CHECK;
                 }
 
-                if (this.dispButtonType == ConfirmButtonType.YesNo)
+                if (this.dispButtonType == ConfirmButtonType.NoYes)
                 {
                     m_event.Invoke(new ConfirmCheckEventArgs(ConfirmResultValue.NO, isCheck));
                 }
